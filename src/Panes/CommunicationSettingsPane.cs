@@ -17,7 +17,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 	/// exist are hidden, and the pane shows the non-active note panel when neither serial nor
 	/// keyboard parameters exist.
 	/// </summary>
-	public class CommunicationSettingsPane : Cognex.GalnoRia.DataMan.UIBase.PaneBase
+	public class CommunicationSettingsPane : Cognex.GalnoRia.DataMan.UI.Panes.PaneBase
 	{
         private System.Windows.Forms.Panel panelBack;
         private System.Windows.Forms.Panel panelSerialSettings;

@@ -145,6 +145,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         {
             
         }
+
+        [Browsable(false)]
+        [Description("This object provides all the actual background funtionality of the Setup Tool.\nIt is analgous to the Model from the MVC pattern.")]
+        public virtual ManagerBase Manager
+        {
+            get { return null; }
+            set { }
+        }
   
         [Browsable(false)]
         [ReadOnly(true)]

@@ -16,7 +16,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 	/// This PaneBase implements the SystemSettingsPane for the 
 	/// SetupTool.
 	/// </summary>
-	public class SystemSettingsPane : Cognex.GalnoRia.DataMan.UIBase.PaneBase
+	public class SystemSettingsPane : Cognex.GalnoRia.DataMan.UI.Panes.PaneBase
 	{
 
         #region UIComponents

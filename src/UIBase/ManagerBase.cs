@@ -149,6 +149,22 @@ namespace Cognex.GalnoRia.DataMan.UIBase
         {
         }
 
+        /// <summary>
+        /// Sends one request to the reader and gives the body of its answer; throws with the
+        /// reader's message on an error answer, and when no reader is connected.
+        /// </summary>
+        protected internal virtual byte[] Request(string command, byte[] body, int timeoutMs)
+        {
+            throw new InvalidOperationException("No reader is connected.");
+        }
+
+        /// <summary>
+        /// Handles what the reader sends unasked; called on the connection's thread.
+        /// </summary>
+        protected internal virtual void HandleReaderEvent(string name, string argument, byte[] body)
+        {
+        }
+
         private void setupContainer_ParameterChanged(ParameterTree tree, ContentParameter parameter)
         {
             AnyParameterChanges = true;

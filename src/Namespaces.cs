@@ -48,3 +48,4 @@ namespace Cognex.GalnoRia.DataMan.Utils.Parser { }
 namespace Cognex.GalnoRia.DataMan.Utils.Strings { }
 namespace Cognex.GalnoRia.DataMan.Utils.WhatsThis { }
 namespace AxSHDocVw { }
+namespace BribeRel.SetupTool.Utils { }

@@ -33,6 +33,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         private BribeRel.SetupTool.UI.Panes.SymbologyPane.SymbologyGeneralSettings symbologyGeneralSettings;
         private BribeRel.SetupTool.UI.Panes.SymbologyPane.SymbologyMulticodeSettings symbologyMulticodeSettings;
         private BribeRel.SetupTool.UI.Panes.Pane_Controls.SymbologyPane.SymbologyTrainingSettings symbologyTrainingSettings;
+        private SymbologyChooser symbologyChooser;
 		private System.ComponentModel.Container components = null;
 
 		bool mAdvanced = false;
@@ -391,6 +392,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.symbologyMulticodeSettings = new BribeRel.SetupTool.UI.Panes.SymbologyPane.SymbologyMulticodeSettings();
             this.tabPageSymbologyTraining = new System.Windows.Forms.TabPage();
             this.symbologyTrainingSettings = new BribeRel.SetupTool.UI.Panes.Pane_Controls.SymbologyPane.SymbologyTrainingSettings();
+            this.symbologyChooser = new SymbologyChooser();
             this.tabControlSymbologySettings.SuspendLayout();
             this.tabPageSymbologyGeneral.SuspendLayout();
             this.tabPageSymbologyMulticode.SuspendLayout();
@@ -456,13 +458,21 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.symbologyTrainingSettings.Size = new System.Drawing.Size(381, 442);
             this.symbologyTrainingSettings.TabIndex = 0;
             // 
+            // symbologyChooser
+            // 
+            this.symbologyChooser.Location = new System.Drawing.Point(4, 592);
+            this.symbologyChooser.Name = "symbologyChooser";
+            this.symbologyChooser.Size = new System.Drawing.Size(456, 136);
+            this.symbologyChooser.TabIndex = 2;
+            // 
             // SymbologyPane
             // 
             this.Controls.Add(this.tabControlSymbologySettings);
+            this.Controls.Add(this.symbologyChooser);
             this.MenuItemImage = ((System.Drawing.Icon)(resources.GetObject("$this.MenuItemImage")));
             this.MenuItemImageGr = ((System.Drawing.Icon)(resources.GetObject("$this.MenuItemImageGr")));
             this.Name = "SymbologyPane";
-            this.Size = new System.Drawing.Size(464, 592);
+            this.Size = new System.Drawing.Size(464, 728);
             this.Controls.SetChildIndex(this.tabControlSymbologySettings, 0);
             this.tabControlSymbologySettings.ResumeLayout(false);
             this.tabPageSymbologyGeneral.ResumeLayout(false);
@@ -527,7 +537,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 int v2 = int.Parse(tDeviceVersion[1].Value);
                 
                 // display Multicode and Training tab-pages
-                if (v1 >= 1 && v2 > 3)
+                if (v1 > 1 || (v1 == 1 && v2 > 3))
                 {
                     // The settings controls are initialized before their tabs become visible. The
                     // Contains checks keep a repeated Init from adding a page twice. Multicode is
@@ -623,7 +633,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		[ Browsable(true)] 
 		public override DockStyle RecommendedDockStyle
 		{
-			// The pane is laid out at a fixed designer size, 464 by 592, and is not docked.
+			// The pane is laid out at a fixed designer size, 464 by 728, and is not docked.
 			get{ return DockStyle.None; }
 		}
 		#endregion

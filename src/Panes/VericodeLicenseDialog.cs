@@ -204,6 +204,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             if (setLicenseWorker != null)
             {
                 setLicenseWorker.Completed -= setLicenseWorker_Completed;
+                setLicenseWorker.Failed -= setLicenseWorker_Failed;
             }
         }
 
@@ -241,10 +242,12 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                             setLicenseWorker.Cancel();
                         }
                         setLicenseWorker.Completed -= setLicenseWorker_Completed;
+                        setLicenseWorker.Failed -= setLicenseWorker_Failed;
                         setLicenseWorker = null;
                     }
                     setLicenseWorker = mManager.SetVericodeLicenseWorker(textBoxLicenseKey.Text);
                     setLicenseWorker.Completed += setLicenseWorker_Completed;
+                    setLicenseWorker.Failed += setLicenseWorker_Failed;
                     setLicenseWorker.StartWorker();
                 }
                 else
@@ -281,6 +284,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             }
             buttonTryLicense.Enabled = true;
             textBoxLicenseKey.Enabled = true;
+        }
+
+        /// <summary>
+        /// A refused key leaves the licence as it was; the controls are re-enabled as on completion.
+        /// </summary>
+        private void setLicenseWorker_Failed(object sender, UIBase.TaskMessageArgs e)
+        {
+            setLicenseWorker_Completed(sender, EventArgs.Empty);
         }
     }
 }

@@ -123,7 +123,7 @@ namespace ReaderStandIn
         private byte[] Set(Client client, string argument, byte[] body)
         {
             ContentParameter p = Parameter(argument);
-            if (p is DisplayParameter || p.ParameterPathIdentifier == LicenseValid)
+            if (p is DisplayParameter || (p.ParameterPathIdentifier == LicenseValid && ReaderConnection.Text(body) != "false"))
             {
                 throw new InvalidOperationException(p.ParameterPathIdentifier + " is read-only");
             }

@@ -81,7 +81,7 @@ namespace ReaderStandIn
 
         public ReaderDevice()
         {
-            Folder = Path.GetDirectoryName(typeof(ReaderDevice).Assembly.Location);
+            Folder = AppDomain.CurrentDomain.BaseDirectory;
             PowerOnFile = Path.Combine(Folder, "power-on.xml");
             DeviceId = "14";
             Version = "1.4.0";

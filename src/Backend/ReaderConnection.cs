@@ -100,13 +100,12 @@ namespace Cognex.GalnoRia.DataMan.Backend
         {
             string error = null;
             byte[] answer = null;
-            using (ManualResetEvent ready = new ManualResetEvent(false))
+            // not disposed: a late answer may still set it
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Send(command, body, delegate(string e, byte[] b) { error = e; answer = b; ready.Set(); });
+            if (!ready.WaitOne(timeoutMs))
             {
-                Send(command, body, delegate(string e, byte[] b) { error = e; answer = b; ready.Set(); });
-                if (!ready.WaitOne(timeoutMs))
-                {
-                    throw new TimeoutException(command + ": the reader did not answer in time.");
-                }
+                throw new TimeoutException(command + ": the reader did not answer in time.");
             }
             if (error != null)
             {

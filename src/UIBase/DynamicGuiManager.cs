@@ -12,8 +12,8 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 {
     /// <summary>
     /// Marks a ManagerBase method "void Name(string argument, byte[] body)" as the handler of the
-    /// reader's event "EVENT &lt;name&gt; &lt;argument&gt;". It runs on the connection's thread; raise what
-    /// the panes see with RaiseOnUiThread.
+    /// reader's event "EVENT &lt;name&gt; &lt;argument&gt;". It runs on the connection's thread, which must
+    /// not wait there for a Request; raise what the panes see with RaiseOnUiThread.
     /// </summary>
     [AttributeUsage(AttributeTargets.Method)]
     public class ReaderEventAttribute : Attribute

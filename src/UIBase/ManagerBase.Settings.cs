@@ -97,8 +97,10 @@ namespace Cognex.GalnoRia.DataMan.UIBase
         {
             return new ActionWorker(this, delegate
             {
+                ContentParameter p = SetupContainer.MainSetup.ContentDataObjects[path];
+                if (p == null) throw new ArgumentException("no parameter " + path);
                 string value = ReaderConnection.Text(Request("GET 0 " + path, null, RequestTimeout));
-                RaiseOnUiThread(delegate { SetupContainer.MainSetup.ContentDataObjects[path].SetValueString(value, true); });
+                RaiseOnUiThread(delegate { p.SetValueString(value, true); });
             });
         }
 
@@ -239,12 +241,12 @@ namespace Cognex.GalnoRia.DataMan.UIBase
         {
             string[] parts = argument.Split(new char[] { ' ' }, 2);
             string value = ReaderConnection.Text(body);
-            RaiseOnUiThread(delegate
+            SetupTree setup = SetupContainer == null ? null : SetupContainer.GetSetup(int.Parse(parts[0]));
+            ContentParameter p = setup == null ? null : setup.ContentDataObjects[parts[1]];
+            if (p != null)
             {
-                SetupTree setup = SetupContainer == null ? null : SetupContainer.GetSetup(int.Parse(parts[0]));
-                ContentParameter p = setup == null ? null : setup.ContentDataObjects[parts[1]];
-                if (p != null) p.SetValueString(value, true);
-            });
+                RaiseOnUiThread(delegate { p.SetValueString(value, true); });
+            }
         }
     }
 }

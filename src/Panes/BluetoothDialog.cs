@@ -208,6 +208,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.MenuItemImageGr = ((System.Drawing.Icon)(resources.GetObject("$this.MenuItemImageGr")));
             this.Name = "BluetoothDialog";
             this.Size = new System.Drawing.Size(458, 239);
+            this.VisibleChanged += new System.EventHandler(this.BluetoothDialog_VisibleChanged);
             this.Layout += new System.Windows.Forms.LayoutEventHandler(this.panelBack_Layout);
             this.Controls.SetChildIndex(this.panelBack, 0);
             this.panelBack.ResumeLayout(false);
@@ -351,7 +352,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
 
 
-        public virtual ManagerBase Manager
+        public override ManagerBase Manager
         {
             get
             {
@@ -396,7 +397,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             
         }
 
-        private void NonprintingCharactersDialog_VisibleChanged(object sender, EventArgs e)
+        private void BluetoothDialog_VisibleChanged(object sender, EventArgs e)
         {
             if (this.Visible)
             {

@@ -208,8 +208,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
             else
             {
-                checkBoxTransferAllBurstImages.Visible = true;
-                checkBoxReserveProcessMonitorImagesForBurstMode.Visible = true;
+                checkBoxTransferAllBurstImages.Visible = oneResultPerBurstParameter != null;
+                checkBoxReserveProcessMonitorImagesForBurstMode.Visible = imageStorageParameter != null;
 
                 // The options are editable only while the current trigger mode is the external
                 // burst mode. This is compared by item text, so the string must match the

@@ -135,14 +135,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 checkBoxSerialTrigger.Checked;
         }
 
-        /// <summary>
-        /// Unlike the other text boxes, this Leave handler has no try block, so an exception thrown
-        /// by the parameter setter is not caught here.
-        /// </summary>
         private void textBoxTriggerON_Leave(object sender, EventArgs e)
         {
             //CR 5577: Programmable Serial Trigger
-            SerialTriggerOnParameter.Value = textBoxTriggerON.Text;
+            try
+            {
+                SerialTriggerOnParameter.Value = textBoxTriggerON.Text;
+            }
+            catch { }
         }
 
         private void textBoxTriggerON_KeyDown(object sender, KeyEventArgs e)

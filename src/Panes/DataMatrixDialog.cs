@@ -518,8 +518,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
 		private void decodeStrategyParameter_ValueChanged(object sender, ParameterValueChangedEventArgs e)
 		{
-			// Device-side changes are ignored while the pane is hidden, so the buttons can lag the
-			// parameter until Init runs again.
+			// Device-side changes are ignored while the pane is hidden; DataMatrixDialog_VisibleChanged
+			// catches up when it is shown.
 			if(!Visible) return;
 
 			switch (decodeStrategyParameter.ValueDescription)
@@ -647,7 +647,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
 		private void DataMatrixDialog_VisibleChanged(object sender, System.EventArgs e)
 		{
-		
+			if (Visible && decodeStrategyParameter != null) decodeStrategyParameter_ValueChanged(this, null);
 		}
 
 		

@@ -38,7 +38,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
     /// <summary>
     /// The model that the panes bind to: the reader's setups and the workers that talk to the
     /// reader. Its events reach their handlers on the thread that created the manager (the UI
-    /// thread), or directly where that thread has no synchronization context.
+    /// thread), or directly where that thread has no Windows Forms synchronization context.
     /// </summary>
     public partial class ManagerBase
     {
@@ -48,7 +48,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 
         public ManagerBase()
         {
-            mContext = SynchronizationContext.Current;
+            mContext = SynchronizationContext.Current as WindowsFormsSynchronizationContext;
             mThreadId = Thread.CurrentThread.ManagedThreadId;
             AutoTransmitParameterChanges = true;
         }

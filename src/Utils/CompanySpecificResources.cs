@@ -1,0 +1,31 @@
+using System;
+using System.Drawing;
+using System.IO;
+
+namespace Cognex.GalnoRia.DataMan.Utils
+{
+    /// <summary>
+    /// Branding of the tool. A getter that gives null means "not branded": the tool keeps its own
+    /// text. Only ApplicationDataFolder always names a real, writable folder.
+    /// </summary>
+    public static class CompanySpecificResources
+    {
+        public static string ProgramFilesSubFolder { get { return null; } }
+        public static string ApplicationTitle { get { return null; } }
+        public static Icon ApplicationIcon { get { return null; } }
+        public static string AboutText { get { return null; } }
+        public static string AboutCopyrightText { get { return null; } }
+        public static string AboutLinkText { get { return null; } }
+        public static string KnowledgebaseLocation { get { return null; } }
+
+        public static string ApplicationDataFolder
+        {
+            get
+            {
+                string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SetupTool");
+                Directory.CreateDirectory(folder);
+                return folder;
+            }
+        }
+    }
+}

@@ -13,7 +13,7 @@ using System.Text.RegularExpressions;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
-using Cognex.GalnoRia.DataMan.UIBase.ManagerBase;
+using static Cognex.GalnoRia.DataMan.UIBase.ManagerBase;
 using Cognex.GalnoRia.DataMan.UIBase.Controls;
 using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.UIBase.Controls.XPTaskBar;
@@ -171,7 +171,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         #endregion Member Data
 
         [System.Runtime.InteropServices.DllImport("User32.dll", EntryPoint = "GetAsyncKeyState")]
-        public static extern short GetAsyncKeyState(int vKey);
+        private static extern short GetAsyncKeyStateUser32(int vKey);
 
         /// <summary>
         /// An 11×11 all-white icon for rows without sub-results, painted to match the blank cell

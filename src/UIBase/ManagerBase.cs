@@ -19,7 +19,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
         public int Minimum { get; private set; }
         public int Maximum { get; private set; }
         public int Value { get; private set; }
-        public string Message { get; private set; }
+        public string Message { get; set; }
     }
 
     public class TaskMessageArgs : EventArgs
@@ -29,7 +29,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
             Message = message;
         }
 
-        public string Message { get; private set; }
+        public string Message { get; set; }
     }
 
     public delegate void ProgressReportHandler(object sender, TaskProgressArgs e);

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Windows.Forms;
+using Cognex.GalnoRia.DataMan.UIBase;
 
 namespace Cognex.GalnoRia.DataMan.UI.Panes
 {
@@ -29,6 +30,19 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         public virtual string MenuItemName
         {
             get { return Name; }
+        }
+
+        /// <summary>
+        /// Progress of the pane's work, for the main window's status bar.
+        /// </summary>
+        public event ProgressReportHandler ProgressChanged;
+
+        protected void OnProgressChanged(TaskProgressArgs e)
+        {
+            if (ProgressChanged != null)
+            {
+                ProgressChanged(this, e);
+            }
         }
     }
 }

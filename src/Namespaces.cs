@@ -13,6 +13,7 @@ namespace Cognex.GalnoRia.DataMan.Data.Dal { }
 namespace Cognex.GalnoRia.DataMan.DataObjects { }
 namespace Cognex.GalnoRia.DataMan.DataObjects.AppSpecific.IndLaser { }
 namespace Cognex.GalnoRia.DataMan.DataObjects.ConfigFileFormats { }
+namespace Cognex.GalnoRia.DataMan.DataObjects.Feature { }
 namespace Cognex.GalnoRia.DataMan.DataObjects.FileFormats { }
 namespace Cognex.GalnoRia.DataMan.DataObjects.ImageUpload { }
 namespace Cognex.GalnoRia.DataMan.DataObjects.Parameters { }

@@ -236,30 +236,30 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		{
 			if (this.Visible == false)
 				return ; 
-			if (this.textBoxExpectedDodEid.SelectionLength > 0)
+			if (this.textBoxExpectedDodEid.Focused)
 				this.textBoxExpectedDodEid.Cut() ; 
-			if (this.textBoxExpectedDodPn.SelectionLength > 0)
+			if (this.textBoxExpectedDodPn.Focused)
 				this.textBoxExpectedDodPn.Cut() ; 
-			if (this.textBoxPattern.SelectionLength > 0)
+			if (this.textBoxPattern.Focused)
 				this.textBoxPattern.Cut() ; 
-			if (this.textBoxMSVMatchString.SelectionLength > 0) 
+			if (this.textBoxMSVMatchString.Focused) 
 				this.textBoxMSVMatchString.Cut();
-			if (this.textBoxMSVStartPosition.SelectionLength > 0)
+			if (this.textBoxMSVStartPosition.Focused)
 				this.textBoxMSVStartPosition.Cut();
 		}
 		public void Copy()
 		{
 			if (this.Visible == false)
 				return ; 
-			if (this.textBoxExpectedDodEid.SelectionLength > 0)
+			if (this.textBoxExpectedDodEid.Focused)
 				this.textBoxExpectedDodEid.Copy() ; 
-			if (this.textBoxExpectedDodPn.SelectionLength > 0)
+			if (this.textBoxExpectedDodPn.Focused)
 				this.textBoxExpectedDodPn.Copy() ; 
-			if (this.textBoxPattern.SelectionLength > 0)
+			if (this.textBoxPattern.Focused)
 				this.textBoxPattern.Copy() ; 
-			if (this.textBoxMSVMatchString.SelectionLength > 0) 
+			if (this.textBoxMSVMatchString.Focused) 
 				this.textBoxMSVMatchString.Copy();
-			if (this.textBoxMSVStartPosition.SelectionLength > 0)
+			if (this.textBoxMSVStartPosition.Focused)
 				this.textBoxMSVStartPosition.Copy();
 
 		}
@@ -267,8 +267,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		{
 			if (this.Visible == false)
 				return ; 
-			// Paste only goes to the focused text box, and only when the clipboard holds text. Cut
-			// and Copy instead act on any box that has a selection.
+			// Paste, like Cut and Copy, only goes to the focused text box, and only when the
+			// clipboard holds text.
 			if (Clipboard.GetDataObject().GetDataPresent(DataFormats.Text))
 			{
 				if (this.textBoxExpectedDodEid.Focused)

@@ -53,7 +53,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.checkBoxEnabled.Location = new System.Drawing.Point(36, 36);
 			this.checkBoxEnabled.Name = "checkBoxEnabled";
-			this.checkBoxEnabled.Size = new System.Drawing.Size(432, 24);
+			this.checkBoxEnabled.Size = new System.Drawing.Size(400, 24);
 			this.checkBoxEnabled.TabIndex = 0;
 			// 
 			// labelProductString
@@ -67,7 +67,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			// 
 			this.textBoxProductString.Location = new System.Drawing.Point(180, 68);
 			this.textBoxProductString.Name = "textBoxProductString";
-			this.textBoxProductString.Size = new System.Drawing.Size(288, 22);
+			this.textBoxProductString.Size = new System.Drawing.Size(256, 22);
 			this.textBoxProductString.TabIndex = 2;
 			// 
 			// PSREContainer

@@ -64,9 +64,9 @@ namespace Cognex.GalnoRia.DataMan.UI
         private MenuButtonItem menuButtonItemSaveDeviceInfo;
         private MenuButtonItem menuButtonItemDebugInformation;
         private FlowLayoutPanel toolBarContainerTop;
-        private ToolBar toolBarFile;
-        private ToolBar toolBarTasks;
-        private ToolBar toolBarCodeQuality;
+        private TD.SandBar.ToolBar toolBarFile;
+        private TD.SandBar.ToolBar toolBarTasks;
+        private TD.SandBar.ToolBar toolBarCodeQuality;
         private ButtonItem buttonItemSave;
         private ButtonItem buttonItemViewToggle;
         private ButtonItem buttonItemViewSecret;

@@ -336,7 +336,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 				return;
 			int okWidth = statusBarPanelCode.Width;
 			Graphics g = statusBar.CreateGraphics();
-			Font fnt = statusBar.Font;
+			System.Drawing.Font fnt = statusBar.Font;
 			SizeF s = g.MeasureString("W" + mCodeStringOrig + "...", fnt);
 			if ((s.Width) < okWidth)
 			{				

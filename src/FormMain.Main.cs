@@ -89,8 +89,8 @@ namespace Cognex.GalnoRia.DataMan.UI
             mManager.CodeReadArrived += new CodeHandler(mManager_CodeReadArrived);
             mManager.CodeReadArrived += new CodeHandler(mManagerSaveImage_Disabled);
             mManager.SnapshotArrived += new SnapShotHandler(mManagerSaveImage_Enabled);
-            mManager.SaveBurstMenuMsg += new ManagerBase.SaveBurstMenuEventHandler(mManager_SaveBurstMenuMsg);
-            mManager.vsBmpArrived += new ManagerBase.vsBmpEventHandler(mManager_vsBmpArrived);
+            mManager.SaveBurstMenuMsg += mManager_SaveBurstMenuMsg;
+            mManager.vsBmpArrived += mManager_vsBmpArrived;
             BrandForm();
             SetVersionString();
             if (allPanes)
@@ -484,6 +484,32 @@ namespace Cognex.GalnoRia.DataMan.UI
         private void menuButtonItemViewTaskToolBar_Activate(object sender, EventArgs e)
         {
             toolBarTasks.Visible = menuButtonItemViewTaskToolBar.Checked = !menuButtonItemViewTaskToolBar.Checked;
+        }
+
+        private void menuButtonItemVericodeLicense_Activate(object sender, EventArgs e)
+        {
+            if (mManager.Connected)
+            {
+                VericodeLicenseDialog dialog = new VericodeLicenseDialog(mManager);
+                if (!dialog.IsDisposed)
+                {
+                    dialog.ShowDialog(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sends a licence file to the reader; a refused one is shown with the reader's reason.
+        /// </summary>
+        private void menuButtonItemUploadLicenseFile_Activate(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            if (mManager.Connected && openFileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                ManagerBase.WorkerThreadBase worker = new ManagerBase.FileUploadWorker(mManager, "SET /license", openFileDialog.FileName);
+                worker.Failed += new TaskMessageHandler(openConfigWorker_Failed);
+                worker.StartWorker();
+            }
         }
 
         private void menuButtonItemDebugInformation_Activate(object sender, EventArgs e)

@@ -85,7 +85,6 @@ namespace Cognex.GalnoRia.DataMan.UI
             }
             connectionPane.Init(manager, showConnect, forceSpeed, forcePacketSize);
             currentPane = connectionPane;
-            raResultsPane.Manager = manager;
             mManager.CodeReadArrived += new CodeHandler(mManager_CodeReadArrived);
             mManager.CodeReadArrived += new CodeHandler(mManagerSaveImage_Disabled);
             mManager.SnapshotArrived += new SnapShotHandler(mManagerSaveImage_Enabled);
@@ -130,6 +129,10 @@ namespace Cognex.GalnoRia.DataMan.UI
                 pane.SetLanguage();
             }
             advancedPane.Manager = mManager;
+            if (mManager.SetupContainer != null)
+            {
+                raResultsPane.Manager = mManager;
+            }
             SetupTree main = mManager.SetupContainer == null ? null : mManager.SetupContainer.MainSetup;
             if (main != null)
             {
@@ -148,13 +151,14 @@ namespace Cognex.GalnoRia.DataMan.UI
             InitPanes();
             lastInfoTxt = "0";
             SetLanguage();
-            SetCurrentPane((PaneBase)panesOrdered[0], currentViewMode == ViewMode.CURRENT_VIEW_ADVANCED);
+            SetCurrentPane(connectionPane.ShowConnect ? connectionPane : (PaneBase)panesOrdered[0], currentViewMode == ViewMode.CURRENT_VIEW_ADVANCED);
         }
 
         private void connectionPane_Disconnected(object sender, EventArgs e)
         {
             currentTriggerState = false;
             advancedPane.Manager = null;
+            raResultsPane.Manager = null;
             if (!mAllPanes)
             {
                 panesInitialised = false;

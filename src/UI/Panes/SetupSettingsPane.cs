@@ -9,7 +9,15 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
     {
         public SetupSettingsPane()
         {
-            Name = "SetupSettingsPane";
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SetupSettingsPane));
+            this.MenuItemImage = ((System.Drawing.Icon)(resources.GetObject("$this.MenuItemImage")));
+            this.MenuItemImageGr = ((System.Drawing.Icon)(resources.GetObject("$this.MenuItemImageGr")));
+            this.Name = "SetupSettingsPane";
         }
 
         public override string MenuItemName

@@ -182,6 +182,7 @@ namespace ReaderStandIn
                     }
                 }
             }
+            LearnSymbology(symbology, learned);
         }
 
         [Command("GET /vericode")]

@@ -113,6 +113,7 @@ namespace ReaderStandIn
         public int Start(int port)
         {
             LoadSettings();
+            RunLiveDisplay();
             mListener = new TcpListener(IPAddress.Loopback, port);
             mListener.Start();
             Thread thread = new Thread(Accept);

@@ -19,7 +19,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             {
                 return GetAsyncKeyStateUser32(vKey);
             }
-            catch (DllNotFoundException)
+            catch (TypeLoadException)
             {
                 return (short)(vKey == VK_CONTROL && (Control.ModifierKeys & Keys.Control) != 0 ? -1 : 0);
             }

@@ -73,8 +73,8 @@ namespace ReaderStandIn
             {
                 result += ">";
             }
-            Broadcast("result", "", ReaderConnection.Bytes(result + "<code>" + SecurityElement.Escape(code) + "</code></result>"), null);
             mLastImage = ReaderConnection.Bytes(Snapshot(code, id));
+            Broadcast("result", "", ReaderConnection.Bytes(result + "<code>" + SecurityElement.Escape(code) + "</code></result>"), null);
             if (Flag("/Communication/Transfer and display images") && Flag("/Communication/Active image transfer"))
             {
                 Broadcast("image", id.ToString(), mLastImage, null);

@@ -164,6 +164,7 @@ namespace Cognex.GalnoRia.DataMan.UI {
 
 		private void firmwareUpdateWorker_Failed(object sender, TaskMessageArgs e) {
 			((Control)progressDialog).Hide();
+			System.Windows.Forms.MessageBox.Show(this, e.Message, UIResources.GetString("Error"), MessageBoxButtons.OK);
 
 			statusBar.Value=0;
 			progressDialog.Value=0;

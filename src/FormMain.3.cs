@@ -618,7 +618,9 @@ namespace Cognex.GalnoRia.DataMan.UI
 		private void menuButtonItemPrintConfigurationCode_Activate(object sender, EventArgs e)
 		{
 			mErrorArrivedDuringVsBmpDownload = false;
-			mManager.GetVsBmpWorker().StartWorker();
+			ManagerBase.VsBmpWorker vsBmpWorker = mManager.GetVsBmpWorker();
+			vsBmpWorker.Failed += new TaskMessageHandler(vsBmpWorker_Failed);
+			vsBmpWorker.StartWorker();
 			printConfigurationCodeDialog.SetText();
 			printConfigurationCodeDialog.Manager = this.mManager;
 		}

@@ -63,6 +63,8 @@ namespace Cognex.GalnoRia.DataMan.UI
         private MenuButtonItem menuButtonItemGetAndSaveImage;
         private MenuButtonItem menuButtonItemSaveDeviceInfo;
         private MenuButtonItem menuButtonItemDebugInformation;
+        private MenuButtonItem menuButtonItemGetDebugLog;
+        private MenuButtonItem menuButtonItemLoadImages;
         private FlowLayoutPanel toolBarContainerTop;
         private TD.SandBar.ToolBar toolBarFile;
         private TD.SandBar.ToolBar toolBarTasks;
@@ -178,6 +180,8 @@ namespace Cognex.GalnoRia.DataMan.UI
             this.menuButtonItemGetAndSaveImage = new TD.SandBar.MenuButtonItem();
             this.menuButtonItemSaveDeviceInfo = new TD.SandBar.MenuButtonItem();
             this.menuButtonItemDebugInformation = new TD.SandBar.MenuButtonItem("Debug Information...");
+            this.menuButtonItemGetDebugLog = new TD.SandBar.MenuButtonItem("Get Debug Log...");
+            this.menuButtonItemLoadImages = new TD.SandBar.MenuButtonItem("Load Images...");
             this.toolBarContainerTop = new System.Windows.Forms.FlowLayoutPanel();
             this.toolBarFile = new TD.SandBar.ToolBar();
             this.toolBarTasks = new TD.SandBar.ToolBar();
@@ -326,8 +330,8 @@ namespace Cognex.GalnoRia.DataMan.UI
             // menuBarItemCognex
             // 
             this.menuBarItemCognex.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuButtonItemDisableGrabber, this.menuButtonItemGetAll, this.menuButtonItemLoadImage,
-            this.menuButtonItemGetAndSaveImage, this.menuButtonItemSaveDeviceInfo, this.menuButtonItemDebugInformation});
+            this.menuButtonItemDisableGrabber, this.menuButtonItemGetAll, this.menuButtonItemLoadImage, this.menuButtonItemLoadImages,
+            this.menuButtonItemGetAndSaveImage, this.menuButtonItemSaveDeviceInfo, this.menuButtonItemDebugInformation, this.menuButtonItemGetDebugLog});
             this.menuBarItemCognex.Visible = false;
             this.menuBarItemCognex.BeforePopup += new TD.SandBar.MenuPopupEventHandler(this.menuBarItemCognex_BeforePopup);
             this.menuButtonItemDisableGrabber.Activate += new System.EventHandler(this.menuButtonItemDisableGrabber_Activate);
@@ -336,6 +340,8 @@ namespace Cognex.GalnoRia.DataMan.UI
             this.menuButtonItemGetAndSaveImage.Activate += new System.EventHandler(this.menuButtonItemGetAndSaveImage_Activate);
             this.menuButtonItemSaveDeviceInfo.Activate += new System.EventHandler(this.menuButtonItemSaveDeviceInfo_Activate);
             this.menuButtonItemDebugInformation.Activate += new System.EventHandler(this.menuButtonItemDebugInformation_Activate);
+            this.menuButtonItemGetDebugLog.Activate += new System.EventHandler(this.menuButtonItemGetDebugLog_Activate);
+            this.menuButtonItemLoadImages.Activate += new System.EventHandler(this.menuButtonItemLoadImages_Activate);
             // 
             // toolBarContainerTop
             // 
@@ -499,6 +505,9 @@ namespace Cognex.GalnoRia.DataMan.UI
             this.connectionPane.ConnectFailed += new System.EventHandler(this.connectionPane_ConnectFailed);
             this.connectionPane.Connected += new System.EventHandler(this.connectionPane_Connected);
             this.connectionPane.Disconnected += new System.EventHandler(this.connectionPane_Disconnected);
+            this.connectionPane.Connected += new System.EventHandler(this.connectionPane_ConnectedAfterUpdate);
+            this.connectionPane.Disconnected += new System.EventHandler(this.connectionPane_DisconnectedAfterUpdate);
+            this.progressDialogImagesUpload.Cancelled += new System.EventHandler(this.progressDialogImagesUpload_Cancelled);
             // 
             // statusBar
             // 

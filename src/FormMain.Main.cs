@@ -65,7 +65,7 @@ namespace Cognex.GalnoRia.DataMan.UI
         private bool codeArrivedForContinuingLoadImages, progressDialogImagesUploadCanceled;
         private bool mErrorArrivedDuringVsBmpDownload;
         private string aboutText = "Setup Tool", versionString = "", aboutCopyrightText = "", aboutLinkText = "";
-        private string mKnowledgeBaseFile, mApplicationDataFolder;
+        private string mKnowledgeBaseFile = Application.StartupPath + "/HTML-Files/en/Knowledgebase.html", mApplicationDataFolder;
         private bool mOnlyEnglish;
         private IDropTarget myDropTarget;
 
@@ -443,6 +443,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 
         private void mManager_CodeReadArrived(object sender, CodeReadEventArgs e)
         {
+            codeArrivedForContinuingLoadImages = true;
             if (e.Result == null)
             {
                 return;
@@ -514,11 +515,6 @@ namespace Cognex.GalnoRia.DataMan.UI
                 worker.Failed += new TaskMessageHandler(openConfigWorker_Failed);
                 worker.StartWorker();
             }
-        }
-
-        private void menuButtonItemDebugInformation_Activate(object sender, EventArgs e)
-        {
-            new DebugInformationDialog().ShowDialog(this);
         }
     }
 }

@@ -9,10 +9,10 @@ using Cognex.GalnoRia.DataMan.Utils;
 namespace Cognex.GalnoRia.DataMan.UIBase
 {
     /// <summary>
-    /// The main window's workers. Requests: `FIRMWARE <file name>` (body: the firmware file),
-    /// `SET /image` (body: an image file the reader then reads from), `FILE /vs.bmp` (answer: the
-    /// configuration code of the reader's settings as an image); the snapshot and description
-    /// requests are those of ManagerBase.Results.cs and ReaderConnection.cs.
+    /// The main window's workers. Requests: `SET /image` (body: an image file the reader then
+    /// reads from), `FILE /vs.bmp` (answer: the configuration code of the reader's settings as an
+    /// image); the firmware's are in ManagerBase.Device.cs, the snapshot and description requests
+    /// those of ManagerBase.Results.cs and ReaderConnection.cs.
     /// </summary>
     public partial class ManagerBase
     {
@@ -90,7 +90,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
             {
                 ReportProgress(0, 100, 0, SnapshotFile);
                 Snapshot snapshot = Snapshot.Parse(mManager.Request("FILE " + SnapshotFile, null, 10000));
-                snapshot.SnapshotImage.Save(Path.Combine(CompanySpecificResources.ApplicationDataFolder, "Snapshot_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".bmp"));
+                snapshot.SnapshotImage.Save(Path.Combine(CompanySpecificResources.ApplicationDataFolder, "Snapshot_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".bmp"), System.Drawing.Imaging.ImageFormat.Bmp);
                 ReportProgress(0, 100, 100, SnapshotFile);
             }
         }
@@ -109,11 +109,6 @@ namespace Cognex.GalnoRia.DataMan.UIBase
                 vsBmpEventArgs e = new vsBmpEventArgs(Image.FromStream(new MemoryStream(mManager.Request("FILE /vs.bmp", null, 10000))));
                 mManager.RaiseOnUiThread(delegate { if (mManager.vsBmpArrived != null) mManager.vsBmpArrived(mManager, e); });
             }
-        }
-
-        public WorkerThreadBase GetFirmwareUpdateWorker(string file)
-        {
-            return new FileUploadWorker(this, "FIRMWARE " + Path.GetFileName(file), file);
         }
 
         public WorkerThreadBase GetImageUploadWorker(string file)

@@ -93,9 +93,9 @@ namespace ReaderStandIn
         }
 
         /// <summary>
-        /// A PNG image of a text; box gets where the text is.
+        /// A PNG image of a text over the view (DrawImageInView); box gets where the text is.
         /// </summary>
-        private static byte[] Picture(string text, out RectangleF box)
+        private byte[] Picture(string text, out RectangleF box)
         {
             using (Bitmap image = new Bitmap(320, 120))
             using (Graphics g = Graphics.FromImage(image))
@@ -103,6 +103,7 @@ namespace ReaderStandIn
             using (MemoryStream png = new MemoryStream())
             {
                 g.Clear(Color.White);
+                DrawImageInView(g, image.Size);
                 SizeF size = g.MeasureString(text, font);
                 box = new RectangleF((image.Width - size.Width) / 2, (image.Height - size.Height) / 2, size.Width, size.Height);
                 g.DrawString(text, font, Brushes.Black, box.Location);
@@ -115,7 +116,7 @@ namespace ReaderStandIn
         /// The image of a read with an overlay outlining the code text:
         /// &lt;image id=""&gt;&lt;svg&gt;...&lt;/svg&gt;&lt;png&gt;...&lt;/png&gt;&lt;/image&gt;.
         /// </summary>
-        private static string Snapshot(string text, int id)
+        private string Snapshot(string text, int id)
         {
             RectangleF r;
             byte[] png = Picture(text, out r);

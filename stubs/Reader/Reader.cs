@@ -154,6 +154,11 @@ namespace ReaderStandIn
                 while (true)
                 {
                     Client c = new Client(mListener.AcceptTcpClient());
+                    if (Restarting)
+                    {
+                        c.Close();
+                        continue;
+                    }
                     lock (mClients)
                     {
                         mClients.Add(c);
@@ -201,6 +206,7 @@ namespace ReaderStandIn
                             status = "ERROR " + ex.Message.Replace("\r", "").Replace('\n', ' ');
                         }
                     }
+                    Log(first + ": " + status);
                     c.Write(status, answer);
                 }
             }

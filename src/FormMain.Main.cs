@@ -149,7 +149,8 @@ namespace Cognex.GalnoRia.DataMan.UI
         private void connectionPane_Connected(object sender, EventArgs e)
         {
             InitPanes();
-            lastInfoTxt = "0";
+            SetupTree main = mManager.SetupContainer.MainSetup;
+            lastInfoTxt = main.ContentDataObjects["/Info/BaseVersion"] == null ? "0" : main.NameTranslated;
             SetLanguage();
             SetCurrentPane(connectionPane.ShowConnect ? connectionPane : (PaneBase)panesOrdered[0], currentViewMode == ViewMode.CURRENT_VIEW_ADVANCED);
         }
@@ -198,11 +199,6 @@ namespace Cognex.GalnoRia.DataMan.UI
             MenuButtonItem mbi = new MenuButtonItem(pane.MenuItemName);
             mbi.Activate += new EventHandler(mbi_Activate);
             menuBarItemTasks.Items.Add(mbi);
-            if (pane.Parent != panelMain)
-            {
-                pane.Dock = pane.RecommendedDockStyle;
-                panelMain.Controls.Add(pane);
-            }
             if (select)
             {
                 SetCurrentPane(pane, currentViewMode == ViewMode.CURRENT_VIEW_ADVANCED);
@@ -221,6 +217,11 @@ namespace Cognex.GalnoRia.DataMan.UI
             }
             currentPane = pane;
             pane.Advanced = advanced;
+            if (pane.Parent != panelMain)
+            {
+                pane.Dock = pane.RecommendedDockStyle;
+                panelMain.Controls.Add(pane);
+            }
             advancedPane.Visible = false;
             menuButtonItemViewSecret.Checked = buttonItemViewSecret.Checked = false;
             containerBarBasicView.SelectedClientPanel.Text = UIResources.GetString(advanced ? "MenuButtonItemViewAdvanced" : "MenuButtonItemViewBasic");
@@ -250,10 +251,11 @@ namespace Cognex.GalnoRia.DataMan.UI
         {
             object o = null;
             object oEmpty = "";
-            string path = Application.StartupPath + "/HTML-Files/" + CurLanguage + "/" + currentPane.Name + ".html";
+            string folder = AppDomain.CurrentDomain.BaseDirectory + "/HTML-Files/";
+            string path = folder + CurLanguage + "/" + currentPane.Name + ".html";
             if (!System.IO.File.Exists(path))
             {
-                path = Application.StartupPath + "/HTML-Files/en/" + currentPane.Name + ".html";
+                path = folder + "en/" + currentPane.Name + ".html";
             }
             if (System.IO.File.Exists(path))
             {

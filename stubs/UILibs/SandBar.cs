@@ -118,6 +118,11 @@ namespace TD.SandBar
             set { mCaption.Text = value; }
         }
 
+        internal void RaiseVisibleChanged(EventArgs e)
+        {
+            OnVisibleChanged(e);
+        }
+
         public ContainerBarClientPanel SelectedClientPanel
         {
             get { return mSelected; }
@@ -131,8 +136,19 @@ namespace TD.SandBar
         }
     }
 
-    /// <summary>A docking area at a side of the window that holds container bars.</summary>
+    /// <summary>
+    /// A docking area at a side of the window that holds container bars; its bars' VisibleChanged
+    /// follows its own.
+    /// </summary>
     public class DockContainer : Panel
     {
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            foreach (Control c in Controls)
+            {
+                if (c is ContainerBar && IsHandleCreated) ((ContainerBar)c).RaiseVisibleChanged(e);
+            }
+        }
     }
 }

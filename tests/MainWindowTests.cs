@@ -1,0 +1,271 @@
+extern alias ReaderStub;
+using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Cognex.GalnoRia.DataMan.Controls.PropertyGridView;
+using Cognex.GalnoRia.DataMan.UI;
+using Cognex.GalnoRia.DataMan.UI.Panes;
+using Cognex.GalnoRia.DataMan.UI.Resources;
+using Cognex.GalnoRia.DataMan.UIBase;
+using Cognex.GalnoRia.DataMan.Utils;
+using ReaderStub::ReaderStandIn;
+using TD.SandBar;
+using Xunit;
+
+/// <summary>The main window as Main builds it, with the reader stand-in in-process.</summary>
+public class MainWindowTests : IDisposable
+{
+    ReaderDevice mReader = new ReaderDevice();
+    DynamicGuiManager mManager;
+    FormMain mForm;
+
+    FormMain Open(string devKey = "G", bool allPanes = false, bool showConnect = false)
+    {
+        mReader.PowerOnFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+        mReader.Start(0);
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        mManager = new DynamicGuiManager();
+        mForm = new FormMain(mManager, devKey, allPanes, showConnect, -1, -1);
+        mForm.Size = new Size(1024, 738);
+        mForm.Show();
+        Find<TextBox>("textBoxAddress").Text = "localhost";
+        Find<NumericUpDown>("numericUpDownPort").Value = mReader.Port;
+        F<ConnectionPane>("connectionPane").ShowMessageBoxes = false;
+        return mForm;
+    }
+
+    public void Dispose()
+    {
+        if (mForm != null) mForm.Dispose();
+        if (mManager != null) mManager.Disconnect();
+        mReader.Stop();
+        UIResources.ResourceBase = "Strings_en";
+        UnhandledExceptionHandler.IgnoreExceptions = false;
+    }
+
+    T F<T>(string field) { return (T)typeof(FormMain).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mForm); }
+    void Call(string method, params object[] args) { typeof(FormMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mForm, args); }
+    T Find<T>(string name) where T : Control { return (T)mForm.Controls.Find(name, true)[0]; }
+    void Click(string item) { F<ToolStripItem>(item).PerformClick(); }
+    string Status { get { return F<StatusBarPanel>("statusBarPanelStatus").Text; } }
+    PaneBase Current { get { return F<PaneBase>("currentPane"); } }
+    TreeNodeCollection Tree { get { return F<TreeView>("treeViewBasic").Nodes; } }
+
+    static void WaitUntil(Func<bool> condition)
+    {
+        for (int i = 0; i < 250 && !condition(); i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+        Assert.True(condition());
+    }
+
+    void Connect()
+    {
+        Find<Button>("buttonConnect").PerformClick();
+        Assert.Equal(UIResources.GetString("connectingString"), Status);
+        WaitUntil(() => Status == UIResources.GetString("FormMainConnected"));
+    }
+
+    /// <summary>Closes the next shown form of type T from the message loop; gives it.</summary>
+    static Func<T> CloseWhenShown<T>() where T : Form
+    {
+        T shown = null;
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            foreach (Form f in Application.OpenForms) if (f is T && f.Visible) { shown = (T)f; f.Close(); timer.Stop(); break; }
+        };
+        timer.Start();
+        return () => shown;
+    }
+
+    [Fact]
+    public void SplashThenWindowWithMenusToolBarsTreeAndStatusBar()
+    {
+        FormSplash.ShowSplashScreen();
+        Assert.True(FormSplash.IsShown);
+        Open();
+        FormSplash.CloseForm(10);
+        WaitUntil(() => !FormSplash.IsShown);
+        Assert.Equal(8, F<MenuBar>("menuBar1").Items.Count);
+        Assert.True(F<TD.SandBar.ToolBar>("toolBarFile").Visible && F<TD.SandBar.ToolBar>("toolBarTasks").Visible);
+        Assert.Equal(new[] { "Connection" }, new[] { Tree[0].Text });
+        Assert.Equal(UIResources.GetString("FormMainDisconnected"), Status);
+        Assert.IsType<ConnectionPane>(Current);
+    }
+
+    [Fact]
+    public void CommandLineSwitches()
+    {
+        Arguments a = new Arguments(new[] { "--dev-mode-key", "d", "-all-panes=true", "/force-speed:9600", "--no-shutdown", "--show-connect" });
+        Assert.Equal("d", a["dev-mode-key"]);
+        Assert.Equal("true", a["all-panes"]);
+        Assert.Equal("9600", a["force-speed"]);
+        Assert.Equal("true", a["no-shutdown"]);
+        Assert.Equal("true", a["show-connect"]);
+        Assert.Null(a["force-packet"]);
+
+        Open("D", true, true);
+        Assert.Equal(3, Tree.Count);
+        Connect();
+        Assert.IsType<ConnectionPane>(Current);
+        Call("FormMain_KeyDown", mForm, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.D));
+        Assert.True(F<MenuButtonItem>("menuButtonItemViewSecret").Visible && F<MenuBarItem>("menuBarItemCognex").Visible);
+    }
+
+    [Fact]
+    public void ConnectAndDisconnectWithTheStatusBarFollowing()
+    {
+        Open();
+        Connect();
+        Assert.Equal(new[] { "Connection", "Results", "Setups" }, new[] { Tree[0].Text, Tree[1].Text, Tree[2].Text });
+        Assert.IsType<ResultsPane>(Current);
+        Assert.Equal(mManager.SetupContainer.MainSetup.NameTranslated, F<StatusBarPanel>("statusBarPanelSetup").Text);
+        F<TreeView>("treeViewBasic").SelectedNode = Tree[0];
+        Find<Button>("buttonDisconnect").PerformClick();
+        Assert.False(mManager.Connected);
+        Assert.Equal(UIResources.GetString("FormMainDisconnected"), Status);
+        Assert.Equal(1, Tree.Count);
+        Assert.IsType<ConnectionPane>(Current);
+    }
+
+    [Fact]
+    public void RefusedConnectionIsShownAsSuch()
+    {
+        Open();
+        mReader.Stop();
+        Find<Button>("buttonConnect").PerformClick();
+        WaitUntil(() => Status == UIResources.GetString("FormMainDisconnected"));
+        Assert.Contains("refused", Find<Label>("labelState").Text);
+        Assert.True(Find<Button>("buttonConnect").Enabled);
+    }
+
+    [Fact]
+    public void PanesFromTreeTaskToolBarAndTasksMenu()
+    {
+        Open();
+        Connect();
+        F<TreeView>("treeViewBasic").SelectedNode = Tree[2];
+        Assert.IsType<SetupSettingsPane>(Current);
+        Assert.True(Current.Visible);
+        F<TD.SandBar.ToolBar>("toolBarTasks").Items[1].PerformClick();
+        Assert.IsType<ResultsPane>(Current);
+        F<MenuBarItem>("menuBarItemTasks").Items[0].PerformClick();
+        Assert.IsType<ConnectionPane>(Current);
+        Assert.Contains("Connect", F<AxSHDocVw.AxWebBrowser>("axWebBrowserHelp").Text);
+    }
+
+    [Fact]
+    public void BasicAdvancedAndDeveloperViews()
+    {
+        Open();
+        Connect();
+        Click("menuButtonItemViewToggle");
+        Assert.True(Find<Panel>("panelAdvanced").Visible && !Find<Panel>("panelBasic").Visible);
+        Assert.True(Current.Advanced);
+        Assert.Equal(UIResources.GetString("MenuButtonItemViewBasic"), F<MenuButtonItem>("menuButtonItemViewToggle").Text);
+
+        Call("FormMain_KeyDown", mForm, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.G));
+        Click("menuButtonItemViewSecret");
+        AdvancedPane grid = F<AdvancedPane>("advancedPane");
+        Assert.True(grid.Visible && !Current.Visible);
+        DataGridView rows = (DataGridView)grid.Controls.Find("dataGridViewParameters", true)[0];
+        Assert.True(rows.Rows.Count > mManager.SetupContainer.MainSetup.ContentDataObjects.Count);
+        Click("buttonItemViewSecret");
+        Assert.True(!grid.Visible && Current.Visible);
+    }
+
+    [Fact]
+    public void ShowAndHideEachToolBarAndTheTaskTree()
+    {
+        Open();
+        Click("menuButtonItemViewGeneralToolBar");
+        Click("menuButtonItemViewTaskToolBar");
+        Click("menuButtonItemTasks");
+        Assert.False(F<TD.SandBar.ToolBar>("toolBarFile").Visible || F<TD.SandBar.ToolBar>("toolBarTasks").Visible || F<DockContainer>("leftSandBarDock").Visible);
+        Click("menuButtonItemViewGeneralToolBar");
+        Click("menuButtonItemTasks");
+        Assert.True(F<TD.SandBar.ToolBar>("toolBarFile").Visible && F<DockContainer>("leftSandBarDock").Visible);
+        Assert.True(F<MenuButtonItem>("menuButtonItemTasks").Checked);
+    }
+
+    [Fact]
+    public void HelpDockShowsThePanesPageAndResultsDockToggles()
+    {
+        Open();
+        Click("menuButtonItemHelp");
+        Assert.True(F<DockContainer>("rightSandBarDockHelp").Visible && F<MenuButtonItem>("menuButtonItemHelp").Checked);
+        Assert.Contains("reader's address", F<AxSHDocVw.AxWebBrowser>("axWebBrowserHelp").Text);
+        Click("menuButtonItemHelp");
+        Assert.False(F<DockContainer>("rightSandBarDockHelp").Visible);
+        Assert.False(F<MenuButtonItem>("menuButtonItemHelp").Checked);
+        Click("menuButtonItemRAResults");
+        Assert.True(F<DockContainer>("rightSandBarDockResults").Visible && F<MenuButtonItem>("menuButtonItemRAResults").Checked);
+    }
+
+    [Fact]
+    public void LanguageEnglishGermanAndBack()
+    {
+        Open();
+        Connect();
+        Assert.False(F<MenuButtonItem>("menuButtonItemEnglish").Enabled);
+        Click("menuButtonItemGerman");
+        Assert.Equal("Strings_de", UIResources.ResourceBase);
+        Assert.Equal(UIResources.GetString("MenuButtonItemHelp"), F<MenuBarItem>("menuBarItemHelp").Text);
+        Assert.Equal(UIResources.GetString("SetupPaneName"), Tree[2].Text);
+        Assert.Equal(UIResources.GetString("FormMainConnected"), Status);
+        Assert.False(F<MenuButtonItem>("menuButtonItemGerman").Enabled);
+        string german = F<MenuBarItem>("menuBarItemHelp").Text;
+        Click("menuButtonItemEnglish");
+        Assert.Equal(UIResources.GetString("MenuButtonItemHelp"), F<MenuBarItem>("menuBarItemHelp").Text);
+        Assert.NotEqual(german, F<MenuBarItem>("menuBarItemHelp").Text);
+    }
+
+    [Fact]
+    public void TriggerFromMenuToolBarAndCtrlT()
+    {
+        Open();
+        Connect();
+        DataGridView history = Find<DataGridView>("dataGridResultHistory");
+        Click("menuButtonItemTriggerOn");
+        WaitUntil(() => history.Rows.Count == 1);
+        Assert.StartsWith(UIResources.GetString("StatusBarHeadingReadCode"), F<StatusBarPanel>("statusBarPanelCode").Text);
+        Assert.NotEqual("", F<StatusBarPanel>("statusBarPanelArrival").Text);
+        Click("buttonItemTrigger");
+        WaitUntil(() => history.Rows.Count == 2);
+        Call("FormMain_KeyDown", mForm, new KeyEventArgs(Keys.Control | Keys.T));
+        Call("FormMain_KeyUp", mForm, new KeyEventArgs(Keys.T));
+        WaitUntil(() => history.Rows.Count == 3);
+    }
+
+    [Fact]
+    public void ZoomButtonsFollowTheResultsImage()
+    {
+        Open();
+        Assert.False(F<ButtonItem>("buttonItemZoomIn").Enabled);
+        Connect();
+        ResultsPane results = (ResultsPane)Current;
+        Click("menuButtonItemTriggerOn");
+        WaitUntil(() => results.GetPictureBoxImage != null);
+        for (int i = 0; i < 4; i++) Click("buttonItemZoomIn");
+        Assert.False(F<ButtonItem>("buttonItemZoomIn").Enabled);
+        Click("buttonItemZoomOut");
+        Assert.True(F<ButtonItem>("buttonItemZoomIn").Enabled && F<ButtonItem>("buttonItemZoomOut").Enabled);
+    }
+
+    [Fact]
+    public void AboutThenExit()
+    {
+        Open();
+        Func<AboutDialog> about = CloseWhenShown<AboutDialog>();
+        Click("menuButtonItemAbout");
+        Assert.NotNull(about());
+        Click("menuButtonItemExit");
+        Assert.True(mForm.IsDisposed || !mForm.Visible);
+    }
+}

@@ -19,8 +19,8 @@ namespace Cognex.GalnoRia.DataMan.UI
         public FormSplash()
         {
             InitializeComponent();
-            labelTitle.Text = UIResources.GetString("SplashTitle") ?? "Setup Tool";
-            labelLoading.Text = UIResources.GetString("SplashLoading") ?? "Loading...";
+            labelTitle.Text = "Setup Tool";
+            labelLoading.Text = "Loading...";
         }
 
         private void InitializeComponent()

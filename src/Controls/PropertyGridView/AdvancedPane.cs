@@ -83,9 +83,9 @@ namespace Cognex.GalnoRia.DataMan.Controls.PropertyGridView
 
         public void SetLanguage()
         {
-            dataGridViewParameters.Columns[0].HeaderText = UIResources.GetString("AdvancedPaneSetup") ?? "Setup";
-            dataGridViewParameters.Columns[1].HeaderText = UIResources.GetString("AdvancedPaneParameter") ?? "Parameter";
-            dataGridViewParameters.Columns[2].HeaderText = UIResources.GetString("AdvancedPaneValue") ?? "Value";
+            dataGridViewParameters.Columns[0].HeaderText = "Setup";
+            dataGridViewParameters.Columns[1].HeaderText = "Parameter";
+            dataGridViewParameters.Columns[2].HeaderText = "Value";
         }
 
         private void dataGridViewParameters_CellEndEdit(object sender, DataGridViewCellEventArgs e)

@@ -22,7 +22,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
         private DynamicGuiManager mManager;
         private State mState = State.Disconnected;
-        private int mForceSpeed = -1, mForcePacketSize = -1;
         private Label labelAddress;
         private TextBox textBoxAddress;
         private Label labelPort;
@@ -56,6 +55,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             // 
             this.labelAddress.Location = new System.Drawing.Point(16, 52);
             this.labelAddress.Name = "labelAddress";
+            this.labelAddress.Text = "Address:";
             this.labelAddress.Size = new System.Drawing.Size(100, 20);
             // 
             // textBoxAddress
@@ -68,6 +68,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             // 
             this.labelPort.Location = new System.Drawing.Point(16, 82);
             this.labelPort.Name = "labelPort";
+            this.labelPort.Text = "Port:";
             this.labelPort.Size = new System.Drawing.Size(100, 20);
             // 
             // numericUpDownPort
@@ -82,6 +83,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             // 
             this.buttonConnect.Location = new System.Drawing.Point(120, 112);
             this.buttonConnect.Name = "buttonConnect";
+            this.buttonConnect.Text = "Connect";
             this.buttonConnect.Size = new System.Drawing.Size(90, 24);
             this.buttonConnect.Click += new System.EventHandler(this.buttonConnect_Click);
             // 
@@ -90,6 +92,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.buttonDisconnect.Enabled = false;
             this.buttonDisconnect.Location = new System.Drawing.Point(216, 112);
             this.buttonDisconnect.Name = "buttonDisconnect";
+            this.buttonDisconnect.Text = "Disconnect";
             this.buttonDisconnect.Size = new System.Drawing.Size(90, 24);
             this.buttonDisconnect.Click += new System.EventHandler(this.buttonDisconnect_Click);
             // 
@@ -134,8 +137,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             mManager = (DynamicGuiManager)manager;
             mManager.Disconnected += new EventHandler(mManager_Disconnected);
             ShowConnect = labelForced.Visible = showConnect;
-            mForceSpeed = forceSpeed;
-            mForcePacketSize = forcePacketSize;
+            labelForced.Text = "Speed, packet size: " + (forceSpeed < 0 ? "-" : forceSpeed.ToString()) + ", " + (forcePacketSize < 0 ? "-" : forcePacketSize.ToString());
             textBoxAddress.Text = DynamicGuiManager.DefaultHost;
             numericUpDownPort.Value = Math.Max(1, Math.Min(65535, DynamicGuiManager.DefaultPort));
         }
@@ -148,7 +150,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
         public override string MenuItemName
         {
-            get { return UIResources.GetString("ConnectionPaneName") ?? "Connection"; }
+            get { return "Connection"; }
         }
 
         public bool IsDisconnected()
@@ -164,11 +166,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         public override void SetLanguage()
         {
             TitleText = MenuItemName;
-            labelAddress.Text = UIResources.GetString("ConnectionPaneAddress") ?? "Address:";
-            labelPort.Text = UIResources.GetString("ConnectionPanePort") ?? "Port:";
-            buttonConnect.Text = UIResources.GetString("ConnectionPaneConnect") ?? "Connect";
-            buttonDisconnect.Text = UIResources.GetString("ConnectionPaneDisconnect") ?? "Disconnect";
-            labelForced.Text = (UIResources.GetString("ConnectionPaneForced") ?? "Speed, packet size:") + " " + Forced(mForceSpeed) + ", " + Forced(mForcePacketSize);
             if (mState == State.Connected)
             {
                 labelState.Text = UIResources.GetString("FormMainConnected");
@@ -177,11 +174,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             {
                 labelState.Text = UIResources.GetString("connectingString");
             }
-        }
-
-        private static string Forced(int value)
-        {
-            return value < 0 ? "-" : value.ToString();
         }
 
         /// <summary>
@@ -223,7 +215,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
         private void connectWorker_Failed(object sender, TaskMessageArgs e)
         {
-            string text = (UIResources.GetString("ConnectionPaneFailed") ?? "No connection to") + " " + textBoxAddress.Text + ":" + numericUpDownPort.Value + ": " + e.Message;
+            string text = "No connection to " + textBoxAddress.Text + ":" + numericUpDownPort.Value + ": " + e.Message;
             SetState(State.Disconnected, text);
             if (ShowMessageBoxes)
             {

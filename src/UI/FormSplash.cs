@@ -7,7 +7,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 {
     /// <summary>
     /// The splash screen shown while the main window is built. ShowSplashScreen shows it at once;
-    /// CloseForm closes it the given time after the message loop has started.
+    /// CloseForm closes it the given time later, keeping it above the main window until then.
     /// </summary>
     public class FormSplash : Form
     {
@@ -15,6 +15,7 @@ namespace Cognex.GalnoRia.DataMan.UI
         private Label labelTitle;
         private Label labelLoading;
         private Timer timerClose;
+        private DateTime mCloseAt;
 
         public FormSplash()
         {
@@ -82,12 +83,21 @@ namespace Cognex.GalnoRia.DataMan.UI
             {
                 return;
             }
-            mSplash.timerClose.Interval = Math.Max(1, delayMs);
+            mSplash.mCloseAt = DateTime.Now.AddMilliseconds(delayMs);
+            mSplash.timerClose.Interval = 50;
             mSplash.timerClose.Start();
         }
 
+        /// <summary>
+        /// Keeps the splash above the main window until its time is up, then closes it.
+        /// </summary>
         private void timerClose_Tick(object sender, EventArgs e)
         {
+            if (DateTime.Now < mCloseAt)
+            {
+                BringToFront();
+                return;
+            }
             timerClose.Stop();
             Close();
             mSplash = null;

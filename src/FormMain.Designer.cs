@@ -500,6 +500,10 @@ namespace Cognex.GalnoRia.DataMan.UI
             this.connectionPane.Connected += new System.EventHandler(this.connectionPane_Connected);
             this.connectionPane.Disconnected += new System.EventHandler(this.connectionPane_Disconnected);
             // 
+            // progressDialogImagesUpload
+            // 
+            this.progressDialogImagesUpload.Cancelled += new System.EventHandler(this.progressDialogImagesUpload_Cancelled);
+            // 
             // statusBar
             // 
             this.statusBar.Name = "statusBar";

@@ -92,6 +92,7 @@ namespace Cognex.GalnoRia.DataMan.UI
             mManager.vsBmpArrived += mManager_vsBmpArrived;
             BrandForm();
             SetVersionString();
+            menuButtonItemKnowledgebase.Visible = mKnowledgeBaseFile != null;
             if (allPanes)
             {
                 InitPanes();
@@ -117,6 +118,7 @@ namespace Cognex.GalnoRia.DataMan.UI
                     pane.Visible = false;
                     pane.Dock = pane.RecommendedDockStyle;
                     panelMain.Controls.Add(pane);
+                    pane.ProgressChanged += new ProgressReportHandler(pane_ProgressChanged);
                     panesOrdered.Add(pane);
                 }
                 ResultsPane results = (ResultsPane)panesOrdered[0];
@@ -454,6 +456,20 @@ namespace Cognex.GalnoRia.DataMan.UI
             mCodeStringOrig = UIResources.GetString("StatusBarHeadingReadCode") + " " + e.Result.CodeString;
             toolTip1.SetToolTip(statusBar, mCodeStringOrig);
             statusBar_Resize(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// A pane's progress (e.g. an image transfer) goes to the status bar with its text.
+        /// </summary>
+        private void pane_ProgressChanged(object sender, TaskProgressArgs e)
+        {
+            statusBar.Minimum = e.Minimum;
+            statusBar.Maximum = e.Maximum;
+            statusBar.Value = e.Value;
+            if (e.Message != null && mManager.Connected)
+            {
+                statusBarPanelStatus.Text = e.Message;
+            }
         }
 
         private void SetLearnCodeStatus()

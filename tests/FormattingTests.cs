@@ -1,34 +1,45 @@
+extern alias ReaderStub;
 using System;
-using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
-using Cognex.GalnoRia.DataMan.DataObjects;
-using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UIBase;
+using ReaderStub::ReaderStandIn;
 using Xunit;
 
 public class FormattingTests
 {
     static readonly string[] Symbologies = { "/Data Matrix", "/QR", "/1D Barcode", "/Decoder" };
 
-    class Recorder : ManagerBase
+    /// <summary>A reader stand-in on a free port and a manager connected to it.</summary>
+    class Connected : IDisposable
     {
-        public Dictionary<string, string> Sent = new Dictionary<string, string>();
-        protected override void TransmitParameter(ParameterTree tree, ContentParameter p) { Sent[p.ParameterPathIdentifier] = p.ValueString; }
-    }
+        public ReaderDevice Reader = new ReaderDevice();
+        public DynamicGuiManager Manager = new DynamicGuiManager();
 
-    static Recorder Connect()
-    {
-        Recorder m = new Recorder();
-        m.SetupContainer = SetupContainer.Parse(File.ReadAllText("reader.xml"));
-        return m;
-    }
+        public Connected()
+        {
+            Reader.PowerOnFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            Reader.Start(0);
+            ManagerBase.WorkerThreadBase worker = Manager.GetConnectWorker("localhost", Reader.Port);
+            worker.StartWorker();
+            worker.WaitForFinish();
+            Assert.True(Manager.Connected);
+        }
 
-    static string ReaderValue(Recorder m, string path)
-    {
-        string v;
-        return m.Sent.TryGetValue(path, out v) ? v : null;
+        /// <summary>Waits until the reader holds the value (the tool sends without waiting).</summary>
+        public void Holds(string path, string value)
+        {
+            for (int i = 0; i < 250 && Reader.GetValue(0, path) != value; i++) Thread.Sleep(20);
+            Assert.Equal(value, Reader.GetValue(0, path));
+        }
+
+        public void Dispose()
+        {
+            Manager.Disconnect();
+            Reader.Stop();
+        }
     }
 
     static T Find<T>(Control c, string name) where T : Control
@@ -37,18 +48,19 @@ public class FormattingTests
     }
 
     /// <summary>
-    /// Shows the pane as the main window does: in a shown form, its dialogs hidden.
+    /// Shows the page as the main window does: in a shown form, a pane's dialogs hidden.
     /// </summary>
-    static Form Host(PaneBase pane, ManagerBase m)
+    static Form Host(PaneDialogBase page, ManagerBase m)
     {
         Form host = new Form();
-        host.Controls.Add(pane);
+        host.Controls.Add(page);
         host.Show();
-        if (pane.Dialogs != null)
+        PaneBase pane = page as PaneBase;
+        if (pane != null && pane.Dialogs != null)
         {
             foreach (PaneDialogBase d in pane.Dialogs.Values) d.Visible = false;
         }
-        pane.Manager = m;
+        page.Manager = m;
         return host;
     }
 
@@ -62,9 +74,9 @@ public class FormattingTests
     [Fact]
     public void FormattingPerSymbologyInBasicAndAdvancedViewReachesTheReader()
     {
-        Recorder m = Connect();
         DataFormattingPane pane = new DataFormattingPane();
-        using (Host(pane, m))
+        using (Connected c = new Connected())
+        using (Host(pane, c.Manager))
         {
             string[] controls = { "dataFormattingSettingsDataMatrix", "dataFormattingSettingsQRCode", "dataFormattingSettings1DBarcode" };
             for (int i = 0; i < 3; i++)
@@ -83,43 +95,40 @@ public class FormattingTests
                 Assert.Equal("1", start.Text);
                 pane.Advanced = false;
                 string prefix = Symbologies[i] + "/Data Formatting/";
-                Assert.Equal("true", ReaderValue(m, prefix + "Enabled"));
-                Assert.Equal("<" + i, ReaderValue(m, prefix + "Leading text"));
-                Assert.Null(ReaderValue(m, prefix + "Start position"));
+                c.Holds(prefix + "Enabled", "true");
+                c.Holds(prefix + "Leading text", "<" + i);
+                c.Holds(prefix + "Start position", "1");
             }
             pane.TabPage = 3;
-            TextBox header = Find<TextBox>(pane, "textBoxHeader");
             Assert.False(Find<TextBox>(pane, "textBoxCodeSeparator").Visible);
-            Type(header, "HDR", Find<TextBox>(pane, "textBoxFooter"));
-            Assert.Equal("HDR", ReaderValue(m, "/Decoder/Data Formatting/Header"));
+            Type(Find<TextBox>(pane, "textBoxHeader"), "HDR", Find<TextBox>(pane, "textBoxFooter"));
+            c.Holds("/Decoder/Data Formatting/Header", "HDR");
         }
     }
 
     [Fact]
     public void PsreDialogSendsPendingChangesPerSymbologyWhenHidden()
     {
-        Recorder m = Connect();
         PSREDialog dialog = new PSREDialog();
-        using (Form host = new Form())
+        using (Connected c = new Connected())
+        using (Host(dialog, c.Manager))
         {
-            host.Controls.Add(dialog);
-            host.Show();
-            dialog.Manager = m;
             Assert.True(dialog.Active);
             string[] containers = { "psreContainerDM", "psreContainerQR", "psreContainer1D", "psreContainerDecoder" };
             for (int i = 0; i < 4; i++)
             {
                 dialog.TabPage = i;
-                Control c = Find<Control>(dialog, containers[i]);
-                Find<CheckBox>(c, "checkBoxEnabled").Checked = true;
-                Find<TextBox>(c, "textBoxProductString").Text = "P" + i;
+                Control s = Find<Control>(dialog, containers[i]);
+                Find<CheckBox>(s, "checkBoxEnabled").Checked = true;
+                Find<TextBox>(s, "textBoxProductString").Text = "P" + i;
             }
-            Assert.Null(ReaderValue(m, "/QR/PSRE/Product string"));
+            c.Holds("/Decoder/PSRE/Enabled", "true");
+            Assert.Equal("", c.Reader.GetValue(0, "/QR/PSRE/Product string"));
             dialog.Visible = false;
             for (int i = 0; i < 4; i++)
             {
-                Assert.Equal("true", ReaderValue(m, Symbologies[i] + "/PSRE/Enabled"));
-                Assert.Equal("P" + i, ReaderValue(m, Symbologies[i] + "/PSRE/Product string"));
+                c.Holds(Symbologies[i] + "/PSRE/Enabled", "true");
+                c.Holds(Symbologies[i] + "/PSRE/Product string", "P" + i);
             }
         }
     }
@@ -127,26 +136,26 @@ public class FormattingTests
     [Fact]
     public void ValidationPerSymbologyReachesTheReaderAndRefusesABadStartPosition()
     {
-        Recorder m = Connect();
         DataValidationPane pane = new DataValidationPane();
-        using (Host(pane, m))
+        using (Connected c = new Connected())
+        using (Host(pane, c.Manager))
         {
             string[] controls = { "validationSettingsDataMatrix", "validationSettingsQRCode", "validationSettingsUPC" };
             for (int i = 0; i < 3; i++)
             {
                 pane.TabPage = i;
                 Control s = Find<Control>(pane, controls[i]);
-                string prefix = Symbologies[i] + "/Data Validation/";
                 Find<RadioButton>(s, "radioButtonMSV").Checked = true;
                 TextBox match = Find<TextBox>(s, "textBoxMSVMatchString"), start = Find<TextBox>(s, "textBoxMSVStartPosition");
                 Type(match, "ABC" + i, start);
                 Type(start, "-1", match);
                 Assert.Equal("0", start.Text);
                 Find<ComboBox>(s, "comboBoxIso").SelectedIndex = 1;
-                Assert.Equal("true", ReaderValue(m, prefix + "Match String Validation/Enabled"));
-                Assert.Equal("ABC" + i, ReaderValue(m, prefix + "Match String Validation/Match string"));
-                Assert.Null(ReaderValue(m, prefix + "Match String Validation/Start position"));
-                Assert.Equal("1", ReaderValue(m, prefix + "ISO validation type"));
+                string prefix = Symbologies[i] + "/Data Validation/";
+                c.Holds(prefix + "Match String Validation/Enabled", "true");
+                c.Holds(prefix + "Match String Validation/Match string", "ABC" + i);
+                c.Holds(prefix + "ISO validation type", "1");
+                c.Holds(prefix + "Match String Validation/Start position", "0");
             }
         }
     }
@@ -154,61 +163,63 @@ public class FormattingTests
     [Fact]
     public void CutCopyAndPasteActOnTheFocusedFieldOnly()
     {
-        Recorder m = Connect();
         DataValidationPane validation = new DataValidationPane();
-        using (Host(validation, m))
-        {
-            TextBox pattern = Find<TextBox>(validation, "textBoxPattern"), match = Find<TextBox>(validation, "textBoxMSVMatchString");
-            pattern.Text = "keep";
-            pattern.SelectAll();
-            match.Focus();
-            match.Text = "cut me";
-            match.SelectAll();
-            validation.Cut();
-            Assert.Equal("", match.Text);
-            Assert.Equal("keep", pattern.Text);
-            Assert.Equal("cut me", Clipboard.GetText());
-            validation.Paste();
-            Assert.Equal("cut me", match.Text);
-            pattern.Focus();
-            pattern.SelectAll();
-            match.SelectAll();
-            validation.Copy();
-            Assert.Equal("keep", Clipboard.GetText());
-        }
         DataFormattingPane formatting = new DataFormattingPane();
-        using (Host(formatting, m))
+        using (Connected c = new Connected())
         {
-            formatting.TabPage = 3;
-            TextBox header = Find<TextBox>(formatting, "textBoxHeader"), footer = Find<TextBox>(formatting, "textBoxFooter");
-            header.Text = "head";
-            header.SelectAll();
-            footer.Focus();
-            formatting.Paste();
-            Assert.Equal("keep", footer.Text);
-            footer.Select(0, 3);
-            formatting.Copy();
-            Assert.Equal("kee", Clipboard.GetText());
-            footer.SelectAll();
-            formatting.Cut();
-            Assert.Equal("", footer.Text);
-            Assert.Equal("head", header.Text);
+            using (Host(validation, c.Manager))
+            {
+                TextBox pattern = Find<TextBox>(validation, "textBoxPattern"), match = Find<TextBox>(validation, "textBoxMSVMatchString");
+                pattern.Text = "keep";
+                pattern.SelectAll();
+                match.Focus();
+                match.Text = "cut me";
+                match.SelectAll();
+                validation.Cut();
+                Assert.Equal("", match.Text);
+                Assert.Equal("keep", pattern.Text);
+                Assert.Equal("cut me", Clipboard.GetText());
+                validation.Paste();
+                Assert.Equal("cut me", match.Text);
+                pattern.Focus();
+                pattern.SelectAll();
+                match.SelectAll();
+                validation.Copy();
+                Assert.Equal("keep", Clipboard.GetText());
+            }
+            using (Host(formatting, c.Manager))
+            {
+                formatting.TabPage = 3;
+                TextBox header = Find<TextBox>(formatting, "textBoxHeader"), footer = Find<TextBox>(formatting, "textBoxFooter");
+                header.Text = "head";
+                header.SelectAll();
+                footer.Focus();
+                formatting.Paste();
+                Assert.Equal("keep", footer.Text);
+                footer.Select(0, 3);
+                formatting.Copy();
+                Assert.Equal("kee", Clipboard.GetText());
+                footer.SelectAll();
+                formatting.Cut();
+                Assert.Equal("", footer.Text);
+                Assert.Equal("head", header.Text);
+            }
         }
     }
 
     [Fact]
     public void FieldsOfAbsentParametersStayHidden()
     {
-        Recorder m = Connect();
         DataFormattingSettings s = new DataFormattingSettings();
+        using (Connected c = new Connected())
         using (Form host = new Form())
         {
             host.Controls.Add(s);
             host.Show();
             s.Advanced = true;
-            s.Init(m.SetupContainer.MainSetup, "/Nothing", m);
+            s.Init(c.Manager.SetupContainer.MainSetup, "/Nothing", c.Manager);
             Assert.Equal(0, s.GetParameter().Count);
-            foreach (Control c in s.Controls) Assert.False(c.Visible);
+            foreach (Control f in s.Controls) Assert.False(f.Visible);
         }
     }
 }

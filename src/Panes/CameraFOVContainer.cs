@@ -585,8 +585,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             // The code quality flag is read from the main setup rather than from the tree passed
             // in, and its visibility is not managed here.
             codeQualityModeParameter = (BooleanParameter)mManager.SetupContainer.MainSetup.ContentDataObjects[codeQualityModePathId];
-            // Snapshots feed the preview image. UnInit shows no matching unsubscribe for this
-            // event.
+            // Snapshots feed the preview image; UnInit unsubscribes.
             mManager.SnapshotArrived += new Business.SetupToolBusinessLayer.SnapShotHandler(mManager_SnapshotArrived);
             
             // This must run after all parameter fields are assigned, because it builds its list
@@ -668,6 +667,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 camFoVTopParameter.ValueChanged -=
                     camFoVTopParameter_ValueChanged;
             }
+            if (mManager != null)
+                mManager.SnapshotArrived -= new Business.SetupToolBusinessLayer.SnapShotHandler(mManager_SnapshotArrived);
 
             UnSubscribeDependentParams();
         }
@@ -1734,37 +1735,36 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                     // corner == 0 -> user is moving camera FoV's left top corner
                     if (cClickedCorner == 0)
                     {
-                        // Camera FoV dragging scales with the right and bottom parameters' Max
-                        // values when turning pixels back into units, while painting uses the ROI
-                        // Max values to turn units into pixels.
-                        textBoxCamLeft.Text = (((e.X - 20) * camFoVRightParameter.Max) / (pictureBox.Width - 40)).ToString();
-                        textBoxCamTop.Text = (((e.Y - 20) * camFoVBottomParameter.Max) / (pictureBox.Height - 40)).ToString();
+                        // Pixels go back to units with the ROI Max values, the inverse of the
+                        // mapping that paints and hit-tests the camera FoV.
+                        textBoxCamLeft.Text = (((e.X - 20) * roiLeftParameter.Max) / (pictureBox.Width - 40)).ToString();
+                        textBoxCamTop.Text = (((e.Y - 20) * roiTopParameter.Max) / (pictureBox.Height - 40)).ToString();
                     }
                     // corner == 1 -> user is moving camera FoV's left bottom corner
                     else if (cClickedCorner == 1)
                     {
-                        textBoxCamLeft.Text = (((e.X - 20) * camFoVRightParameter.Max) / (pictureBox.Width - 40)).ToString();
-                        textBoxCamBottom.Text = (((e.Y - 20) * camFoVBottomParameter.Max) / (pictureBox.Height - 40)).ToString();
+                        textBoxCamLeft.Text = (((e.X - 20) * roiLeftParameter.Max) / (pictureBox.Width - 40)).ToString();
+                        textBoxCamBottom.Text = (((e.Y - 20) * roiTopParameter.Max) / (pictureBox.Height - 40)).ToString();
                     }
                     // corner == 2 -> user is moving camera FoV's right bottom corner
                     else if (cClickedCorner == 2)
                     {
-                        textBoxCamRight.Text = (((e.X - 20) * camFoVRightParameter.Max) / (pictureBox.Width - 40)).ToString();
-                        textBoxCamBottom.Text = (((e.Y - 20) * camFoVBottomParameter.Max) / (pictureBox.Height - 40)).ToString();
+                        textBoxCamRight.Text = (((e.X - 20) * roiLeftParameter.Max) / (pictureBox.Width - 40)).ToString();
+                        textBoxCamBottom.Text = (((e.Y - 20) * roiTopParameter.Max) / (pictureBox.Height - 40)).ToString();
                     }
                     // corner == 3 -> user is moving camera FoV's right top corner
                     else if (cClickedCorner == 3)
                     {
-                        textBoxCamRight.Text = (((e.X - 20) * camFoVRightParameter.Max) / (pictureBox.Width - 40)).ToString();
-                        textBoxCamTop.Text = (((e.Y - 20) * camFoVBottomParameter.Max) / (pictureBox.Height - 40)).ToString();
+                        textBoxCamRight.Text = (((e.X - 20) * roiLeftParameter.Max) / (pictureBox.Width - 40)).ToString();
+                        textBoxCamTop.Text = (((e.Y - 20) * roiTopParameter.Max) / (pictureBox.Height - 40)).ToString();
                     }
                     // corner == 4 -> user is moving camera FoV itself
                     else if (cClickedCorner == 4)
                     {
-                        textBoxCamLeft.Text = (((cMouseDownLeft + (e.X - cMouseDownX) - 20) * camFoVRightParameter.Max) / (pictureBox.Width - 40)).ToString();
-                        textBoxCamTop.Text = (((cMouseDownTop + (e.Y - cMouseDownY) - 20) * camFoVBottomParameter.Max) / (pictureBox.Height - 40)).ToString();
-                        textBoxCamRight.Text = (((cMouseDownRight + (e.X - cMouseDownX) - 20) * camFoVRightParameter.Max) / (pictureBox.Width - 40)).ToString();
-                        textBoxCamBottom.Text = (((cMouseDownBottom + (e.Y - cMouseDownY) - 20) * camFoVBottomParameter.Max) / (pictureBox.Height - 40)).ToString();
+                        textBoxCamLeft.Text = (((cMouseDownLeft + (e.X - cMouseDownX) - 20) * roiLeftParameter.Max) / (pictureBox.Width - 40)).ToString();
+                        textBoxCamTop.Text = (((cMouseDownTop + (e.Y - cMouseDownY) - 20) * roiTopParameter.Max) / (pictureBox.Height - 40)).ToString();
+                        textBoxCamRight.Text = (((cMouseDownRight + (e.X - cMouseDownX) - 20) * roiLeftParameter.Max) / (pictureBox.Width - 40)).ToString();
+                        textBoxCamBottom.Text = (((cMouseDownBottom + (e.Y - cMouseDownY) - 20) * roiTopParameter.Max) / (pictureBox.Height - 40)).ToString();
                     }
                     //double checking for invalid camera FoV values
                     try

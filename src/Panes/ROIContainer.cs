@@ -320,7 +320,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             // The code quality flag is read from the manager's main setup, not from the tree that
             // was passed in. It may be null, and the snapshot handler allows for that.
             codeQualityModeParameter = (BooleanParameter)(mManager.SetupContainer.MainSetup.ContentDataObjects[codeQualityModePathId]);
-            mManager.SnapshotArrived += new SetupToolBusinessLayer.SnapShotHandler(mManager_SnapshotArrived);
+            mManager.SnapshotArrived += new SnapShotHandler(mManager_SnapshotArrived);
             SubscribeDependentParams();
         }
 
@@ -364,7 +364,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             // mManager is null only if Init never ran. In that case there is no snapshot
             // subscription to remove.
             if (mManager != null)
-                mManager.SnapshotArrived -= new SetupToolBusinessLayer.SnapShotHandler(mManager_SnapshotArrived);
+                mManager.SnapshotArrived -= new SnapShotHandler(mManager_SnapshotArrived);
             UnSubscribeDependentParams();
         }
 
@@ -667,7 +667,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         }
 
         //update snapshot
-        void mManager_SnapshotArrived(object sender, SetupToolBusinessLayer.SnapShotEventArgs e)
+        void mManager_SnapshotArrived(object sender, SnapShotEventArgs e)
         {
             try
             {

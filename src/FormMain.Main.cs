@@ -85,7 +85,6 @@ namespace Cognex.GalnoRia.DataMan.UI
             }
             connectionPane.Init(manager, showConnect, forceSpeed, forcePacketSize);
             currentPane = connectionPane;
-            raResultsPane.Manager = manager;
             mManager.CodeReadArrived += new CodeHandler(mManager_CodeReadArrived);
             mManager.CodeReadArrived += new CodeHandler(mManagerSaveImage_Disabled);
             mManager.SnapshotArrived += new SnapShotHandler(mManagerSaveImage_Enabled);
@@ -130,6 +129,10 @@ namespace Cognex.GalnoRia.DataMan.UI
                 pane.SetLanguage();
             }
             advancedPane.Manager = mManager;
+            if (mManager.SetupContainer != null)
+            {
+                raResultsPane.Manager = mManager;
+            }
             SetupTree main = mManager.SetupContainer == null ? null : mManager.SetupContainer.MainSetup;
             if (main != null)
             {
@@ -146,15 +149,17 @@ namespace Cognex.GalnoRia.DataMan.UI
         private void connectionPane_Connected(object sender, EventArgs e)
         {
             InitPanes();
-            lastInfoTxt = "0";
+            SetupTree main = mManager.SetupContainer.MainSetup;
+            lastInfoTxt = main.ContentDataObjects["/Info/BaseVersion"] == null ? "0" : main.NameTranslated;
             SetLanguage();
-            SetCurrentPane((PaneBase)panesOrdered[0], currentViewMode == ViewMode.CURRENT_VIEW_ADVANCED);
+            SetCurrentPane(connectionPane.ShowConnect ? connectionPane : (PaneBase)panesOrdered[0], currentViewMode == ViewMode.CURRENT_VIEW_ADVANCED);
         }
 
         private void connectionPane_Disconnected(object sender, EventArgs e)
         {
             currentTriggerState = false;
             advancedPane.Manager = null;
+            raResultsPane.Manager = null;
             if (!mAllPanes)
             {
                 panesInitialised = false;
@@ -194,11 +199,6 @@ namespace Cognex.GalnoRia.DataMan.UI
             MenuButtonItem mbi = new MenuButtonItem(pane.MenuItemName);
             mbi.Activate += new EventHandler(mbi_Activate);
             menuBarItemTasks.Items.Add(mbi);
-            if (pane.Parent != panelMain)
-            {
-                pane.Dock = pane.RecommendedDockStyle;
-                panelMain.Controls.Add(pane);
-            }
             if (select)
             {
                 SetCurrentPane(pane, currentViewMode == ViewMode.CURRENT_VIEW_ADVANCED);
@@ -217,6 +217,11 @@ namespace Cognex.GalnoRia.DataMan.UI
             }
             currentPane = pane;
             pane.Advanced = advanced;
+            if (pane.Parent != panelMain)
+            {
+                pane.Dock = pane.RecommendedDockStyle;
+                panelMain.Controls.Add(pane);
+            }
             advancedPane.Visible = false;
             menuButtonItemViewSecret.Checked = buttonItemViewSecret.Checked = false;
             containerBarBasicView.SelectedClientPanel.Text = UIResources.GetString(advanced ? "MenuButtonItemViewAdvanced" : "MenuButtonItemViewBasic");
@@ -246,10 +251,11 @@ namespace Cognex.GalnoRia.DataMan.UI
         {
             object o = null;
             object oEmpty = "";
-            string path = Application.StartupPath + "/HTML-Files/" + CurLanguage + "/" + currentPane.Name + ".html";
+            string folder = AppDomain.CurrentDomain.BaseDirectory + "/HTML-Files/";
+            string path = folder + CurLanguage + "/" + currentPane.Name + ".html";
             if (!System.IO.File.Exists(path))
             {
-                path = Application.StartupPath + "/HTML-Files/en/" + currentPane.Name + ".html";
+                path = folder + "en/" + currentPane.Name + ".html";
             }
             if (System.IO.File.Exists(path))
             {

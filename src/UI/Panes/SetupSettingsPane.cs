@@ -27,6 +27,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SetupSettingsPane));
             this.panelDialogs = new System.Windows.Forms.FlowLayoutPanel();
             this.cameraControlDialog = new CameraControlDialog();
             this.roiDialog = new ROIDialog();
@@ -49,6 +50,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             // 
             this.Controls.Add(this.panelDialogs);
             this.Controls.SetChildIndex(this.panelDialogs, 0);
+            this.MenuItemImage = ((System.Drawing.Icon)(resources.GetObject("$this.MenuItemImage")));
+            this.MenuItemImageGr = ((System.Drawing.Icon)(resources.GetObject("$this.MenuItemImageGr")));
             this.Name = "SetupSettingsPane";
             this.panelDialogs.ResumeLayout(false);
             this.ResumeLayout(false);

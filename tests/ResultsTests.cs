@@ -143,6 +143,33 @@ public class ResultsTests : IDisposable
     }
 
     [Fact]
+    public void PresentationModeShowsTheOverlayAndTurnsImageTransferOff()
+    {
+        Set("/Communication/Interfaces/Input/Presentation mode", "true");
+        WaitUntil(() => ((SvgOverlayPicutreBox)viewer.PictureBox).SvgOverlay != null);
+        Assert.Null(viewer.Image);
+        Assert.False(Find<CheckBox>(pane, "checkBoxTransferImage").Checked);
+    }
+
+    [Fact]
+    public void LiveDisplayShowsFramesAndLocksTheHistory()
+    {
+        Find<CheckBox>(pane, "checkBoxLiveDisplayEnabled").Checked = true;
+        WaitUntil(() => viewer.Image != null);
+        Assert.False(grid.Enabled);
+    }
+
+    [Fact]
+    public void LearnButtonTeachesTheCodeInViewAndThenForgetsIt()
+    {
+        Button learn = Find<Button>(pane, "buttonXPLearnCode");
+        learn.PerformClick();
+        WaitUntil(() => learn.Enabled && ((EnumerationParameter)m.SetupContainer.MainSetup.ContentDataObjects["/Decoder/Learned symbology"]).ValueDescription == "Data Matrix");
+        learn.PerformClick();
+        WaitUntil(() => learn.Enabled && ((EnumerationParameter)m.SetupContainer.MainSetup.ContentDataObjects["/Decoder/Learned symbology"]).ValueDescription == "None");
+    }
+
+    [Fact]
     public void ClearHistoryEmptiesTheGrid()
     {
         Trigger(1);

@@ -29,7 +29,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
             Message = message;
         }
 
-        public string Message { get; set; }
+        public string Message { get; private set; }
     }
 
     public delegate void ProgressReportHandler(object sender, TaskProgressArgs e);

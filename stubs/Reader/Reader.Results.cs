@@ -113,21 +113,22 @@ namespace ReaderStandIn
 
         /// <summary>
         /// The image of a read with an overlay outlining the code text:
-        /// &lt;image id=""&gt;&lt;svg&gt;...&lt;/svg&gt;&lt;png&gt;...&lt;/png&gt;&lt;/image&gt;.
+        /// &lt;image id=""&gt;&lt;svg&gt;...&lt;/svg&gt;&lt;png&gt;...&lt;/png&gt;&lt;/image&gt; (the overlay alone without png).
         /// </summary>
-        private static string Snapshot(string text, int id)
+        private static string Snapshot(string text, int id, bool png = true)
         {
             RectangleF r;
-            byte[] png = Picture(text, out r);
+            byte[] image = Picture(text, out r);
             string line = "<line x1=\"{0:0}\" y1=\"{1:0}\" x2=\"{2:0}\" y2=\"{3:0}\"/>";
             return "<image id=\"" + id + "\"><svg width=\"320\" height=\"120\"><g id=\"" + id + "\" stroke=\"#00c000\">"
                 + string.Format(line, r.Left, r.Top, r.Right, r.Top) + string.Format(line, r.Right, r.Top, r.Right, r.Bottom)
                 + string.Format(line, r.Right, r.Bottom, r.Left, r.Bottom) + string.Format(line, r.Left, r.Bottom, r.Left, r.Top)
-                + "</g></svg><png>" + Convert.ToBase64String(png) + "</png></image>";
+                + "</g></svg>" + (png ? "<png>" + Convert.ToBase64String(image) + "</png>" : "") + "</image>";
         }
 
         /// <summary>
-        /// Sends a frame of what is in view five times a second while live display is on.
+        /// Sends a frame of what is in view five times a second while live display is on, and its
+        /// overlay once a second in presentation mode.
         /// </summary>
         private void RunLiveDisplay()
         {
@@ -136,17 +137,22 @@ namespace ReaderStandIn
                 for (int frame = 1; ; frame++)
                 {
                     Thread.Sleep(200);
-                    byte[] png = null;
+                    byte[] png = null, svg = null;
                     lock (mLock)
                     {
+                        int s = SymbologyInView();
+                        if (frame % 5 == 0 && s >= 0 && Flag("/Communication/Interfaces/Input/Presentation mode"))
+                        {
+                            svg = ReaderConnection.Bytes(Snapshot(Symbologies[s, 0], 0, false));
+                        }
                         if (Flag(LiveDisplay))
                         {
-                            int s = SymbologyInView();
                             RectangleF box;
                             png = Picture((s < 0 ? "" : Symbologies[s, 0]) + " (" + frame + ")", out box);
                         }
                     }
                     if (png != null) Broadcast("live", "", png, null);
+                    if (svg != null) Broadcast("svg", "", svg, null);
                 }
             });
             thread.IsBackground = true;

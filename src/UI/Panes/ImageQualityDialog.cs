@@ -72,8 +72,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         {
             Text = TitleText = UIResources.GetString("ImageQualityDialogName");
             Name = UIResources.GetString("ImageQualityDialogNameEnglish");
-            labelBrightness.Text = UIResources.GetString("lblBrightness");
-            labelContrast.Text = UIResources.GetString("lblContrast");
+            labelBrightness.Text = UIResources.GetString("lblImageBrightness");
+            labelContrast.Text = UIResources.GetString("lblImageContrast");
         }
 
         public override ManagerBase Manager

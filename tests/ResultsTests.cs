@@ -91,6 +91,8 @@ public class ResultsTests : IDisposable
     [Fact]
     public void TriggerListsTheReadAndShowsItsImageWithTheOverlay()
     {
+        ImageQualityDialog quality = (ImageQualityDialog)new System.Collections.ArrayList(pane.Dialogs.Values)[0];
+        quality.Manager = m;
         Trigger(1);
         Assert.Equal("Data Matrix 1", grid.Rows[0].Cells[1].Value);
         Assert.InRange(DateTime.Parse((string)grid.Rows[0].Cells[2].Value), DateTime.Now.AddMinutes(-1), DateTime.Now.AddSeconds(1));
@@ -105,6 +107,10 @@ public class ResultsTests : IDisposable
         bool ink = false;
         for (int x = (int)top.X1; x < (int)right.X1; x++) ink |= image.GetPixel(x, (int)((right.Y1 + right.Y2) / 2)).R < 128;
         Assert.True(ink);
+
+        // The pane's dialog rates the image: mostly white, black text.
+        Assert.InRange(int.Parse(Find<Label>(quality, "labelBrightnessVal").Text), 200, 255);
+        Assert.InRange(int.Parse(Find<Label>(quality, "labelContrastVal").Text), 200, 255);
     }
 
     [Fact]

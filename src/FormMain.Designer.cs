@@ -507,6 +507,9 @@ namespace Cognex.GalnoRia.DataMan.UI
             this.connectionPane.Disconnected += new System.EventHandler(this.connectionPane_Disconnected);
             this.connectionPane.Connected += new System.EventHandler(this.connectionPane_ConnectedAfterUpdate);
             this.connectionPane.Disconnected += new System.EventHandler(this.connectionPane_DisconnectedAfterUpdate);
+            // 
+            // progressDialogImagesUpload
+            // 
             this.progressDialogImagesUpload.Cancelled += new System.EventHandler(this.progressDialogImagesUpload_Cancelled);
             // 
             // statusBar

@@ -65,7 +65,7 @@ namespace Cognex.GalnoRia.DataMan.UI
         private bool codeArrivedForContinuingLoadImages, progressDialogImagesUploadCanceled;
         private bool mErrorArrivedDuringVsBmpDownload;
         private string aboutText = "Setup Tool", versionString = "", aboutCopyrightText = "", aboutLinkText = "";
-        private string mKnowledgeBaseFile = Application.StartupPath + "/HTML-Files/en/Knowledgebase.html", mApplicationDataFolder;
+        private string mKnowledgeBaseFile, mApplicationDataFolder;
         private bool mOnlyEnglish;
         private IDropTarget myDropTarget;
 
@@ -92,6 +92,7 @@ namespace Cognex.GalnoRia.DataMan.UI
             mManager.vsBmpArrived += mManager_vsBmpArrived;
             BrandForm();
             SetVersionString();
+            menuButtonItemKnowledgebase.Visible = mKnowledgeBaseFile != null;
             if (allPanes)
             {
                 InitPanes();
@@ -117,6 +118,7 @@ namespace Cognex.GalnoRia.DataMan.UI
                     pane.Visible = false;
                     pane.Dock = pane.RecommendedDockStyle;
                     panelMain.Controls.Add(pane);
+                    pane.ProgressChanged += new ProgressReportHandler(pane_ProgressChanged);
                     panesOrdered.Add(pane);
                 }
                 ResultsPane results = (ResultsPane)panesOrdered[0];
@@ -149,7 +151,8 @@ namespace Cognex.GalnoRia.DataMan.UI
         private void connectionPane_Connected(object sender, EventArgs e)
         {
             InitPanes();
-            lastInfoTxt = "0";
+            SetupTree main = mManager.SetupContainer.MainSetup;
+            lastInfoTxt = main.ContentDataObjects["/Info/BaseVersion"] == null ? "0" : main.NameTranslated;
             SetLanguage();
             SetCurrentPane(connectionPane.ShowConnect ? connectionPane : (PaneBase)panesOrdered[0], currentViewMode == ViewMode.CURRENT_VIEW_ADVANCED);
         }
@@ -198,11 +201,6 @@ namespace Cognex.GalnoRia.DataMan.UI
             MenuButtonItem mbi = new MenuButtonItem(pane.MenuItemName);
             mbi.Activate += new EventHandler(mbi_Activate);
             menuBarItemTasks.Items.Add(mbi);
-            if (pane.Parent != panelMain)
-            {
-                pane.Dock = pane.RecommendedDockStyle;
-                panelMain.Controls.Add(pane);
-            }
             if (select)
             {
                 SetCurrentPane(pane, currentViewMode == ViewMode.CURRENT_VIEW_ADVANCED);
@@ -221,6 +219,11 @@ namespace Cognex.GalnoRia.DataMan.UI
             }
             currentPane = pane;
             pane.Advanced = advanced;
+            if (pane.Parent != panelMain)
+            {
+                pane.Dock = pane.RecommendedDockStyle;
+                panelMain.Controls.Add(pane);
+            }
             advancedPane.Visible = false;
             menuButtonItemViewSecret.Checked = buttonItemViewSecret.Checked = false;
             containerBarBasicView.SelectedClientPanel.Text = UIResources.GetString(advanced ? "MenuButtonItemViewAdvanced" : "MenuButtonItemViewBasic");
@@ -250,10 +253,11 @@ namespace Cognex.GalnoRia.DataMan.UI
         {
             object o = null;
             object oEmpty = "";
-            string path = Application.StartupPath + "/HTML-Files/" + CurLanguage + "/" + currentPane.Name + ".html";
+            string folder = AppDomain.CurrentDomain.BaseDirectory + "/HTML-Files/";
+            string path = folder + CurLanguage + "/" + currentPane.Name + ".html";
             if (!System.IO.File.Exists(path))
             {
-                path = Application.StartupPath + "/HTML-Files/en/" + currentPane.Name + ".html";
+                path = folder + "en/" + currentPane.Name + ".html";
             }
             if (System.IO.File.Exists(path))
             {
@@ -453,6 +457,20 @@ namespace Cognex.GalnoRia.DataMan.UI
             mCodeStringOrig = UIResources.GetString("StatusBarHeadingReadCode") + " " + e.Result.CodeString;
             toolTip1.SetToolTip(statusBar, mCodeStringOrig);
             statusBar_Resize(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// A pane's progress (e.g. an image transfer) goes to the status bar with its text.
+        /// </summary>
+        private void pane_ProgressChanged(object sender, TaskProgressArgs e)
+        {
+            statusBar.Minimum = e.Minimum;
+            statusBar.Maximum = e.Maximum;
+            statusBar.Value = e.Value;
+            if (e.Message != null && mManager.Connected)
+            {
+                statusBarPanelStatus.Text = e.Message;
+            }
         }
 
         private void SetLearnCodeStatus()

@@ -1,7 +1,8 @@
 // Stands in for the real reader (a device): its device jobs. It takes a firmware file in pieces,
 // checks it and restarts; it takes an image and reads from it while its grabber is frozen; it
 // makes its configuration code, a Data Matrix of the settings that differ from its defaults with
-// those settings written beneath; it keeps a log of the requests it answered. Requests:
+// those settings written beneath; it sends the images of a burst; it keeps a log of the requests
+// it answered. Requests:
 //   FIRMWARE <offset> <total>  body: the file's bytes from offset (a piece at 0 starts anew);
 //                              answer: the bytes stored so far. After the last piece it refuses a
 //                              file that is not gzip, else restarts: it drops every connection,
@@ -27,6 +28,7 @@ namespace ReaderStandIn
     public partial class ReaderDevice
     {
         public const int RestartTime = 2000;
+        public const int BurstFrames = 3;
         private const string FreezeImage = "/Camera/Freeze image";
         private MemoryStream mFirmware;
         private DateTime mRestartedAt;
@@ -114,6 +116,19 @@ namespace ReaderStandIn
             if (mImage != null && frozen != null && frozen.Value)
             {
                 using (Image image = Image.FromStream(new MemoryStream(mImage))) g.DrawImage(image, new Rectangle(Point.Empty, view));
+            }
+        }
+
+        /// <summary>
+        /// In burst mode with all burst images transferred, a read sends BurstFrames images (the
+        /// first one is sent by the trigger), all with the read's id.
+        /// </summary>
+        private void SendBurst(string code, int id)
+        {
+            EnumerationParameter mode = (EnumerationParameter)mSetups.MainSetup.ContentDataObjects["/Communication/Interfaces/Input/Operation mode"];
+            for (int frame = 2; frame <= BurstFrames && mode.ValueDescription == "Burst (external)" && Flag("/Communication/Interfaces/Input/Transfer all burst images"); frame++)
+            {
+                Broadcast("image", id.ToString(), ReaderConnection.Bytes(Snapshot(code + " (" + frame + ")", id)), null);
             }
         }
 

@@ -78,6 +78,7 @@ namespace ReaderStandIn
             if (Flag("/Communication/Transfer and display images") && Flag("/Communication/Active image transfer"))
             {
                 Broadcast("image", id.ToString(), mLastImage, null);
+                SendBurst(code, id);
             }
             return null;
         }

@@ -24,6 +24,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Dialogs
             this.pictureBoxCode.Name = "pictureBoxCode";
             this.buttonPrint.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.buttonPrint.Name = "buttonPrint";
+            this.buttonPrint.Text = "Print";
             this.buttonPrint.Click += new System.EventHandler(this.buttonPrint_Click);
             this.ClientSize = new System.Drawing.Size(400, 500);
             this.Controls.Add(this.pictureBoxCode);
@@ -43,7 +44,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Dialogs
         public void SetText()
         {
             Text = UIResources.GetString("MenuButtonItemPrintConfigurationCode");
-            buttonPrint.Text = UIResources.GetString("PrintConfigurationCodeDialogPrint") ?? "Print";
         }
 
         private void buttonPrint_Click(object sender, EventArgs e)

@@ -220,6 +220,8 @@ namespace Cognex.GalnoRia.DataMan.DataObjects
             get { return mAdditionalSetups; }
         }
 
+        public StatusContainer StatusContainer { get; set; }
+
         /// <summary>
         /// The setup with that id, main setup included; null when the reader lacks it.
         /// </summary>

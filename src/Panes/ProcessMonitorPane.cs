@@ -13,6 +13,7 @@ using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.UIBase;
+using static Cognex.GalnoRia.DataMan.UIBase.ManagerBase;
 using Cognex.GalnoRia.DataMan.Utils;
 
 
@@ -897,7 +898,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 if (this.richTextBoxReadResultHistory.SelectionLength > 0)
                 {
                     Clipboard.SetDataObject(this.richTextBoxReadResultHistory.SelectedText, true);
-                    this.richTextBoxReadResultHistory.Text.Remove(this.richTextBoxReadResultHistory.SelectionStart, this.richTextBoxReadResultHistory.SelectionLength);
+                    builder.Remove(this.richTextBoxReadResultHistory.SelectionStart, this.richTextBoxReadResultHistory.SelectionLength);
+                    this.richTextBoxReadResultHistory.Text = builder.ToString();
                 }
                 Monitor.Pulse(generalLock);
             }

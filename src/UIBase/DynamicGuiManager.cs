@@ -78,6 +78,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
                 try
                 {
                     SetupContainer = SetupContainer.Parse(ReaderConnection.Text(Request("GET /description", null, RequestTimeout)));
+                    LoadStatus();
                 }
                 catch
                 {

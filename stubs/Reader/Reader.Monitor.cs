@@ -29,21 +29,22 @@ namespace ReaderStandIn
         public bool MonitorOn { get; private set; }
 
         /// <summary>
-        /// Counts a read and keeps its image in the next slot if the image storage settings ask for
-        /// it; gives the slot, or -1. The trigger calls it for each read (holding mLock).
+        /// Counts a read and keeps its image (of the code text) in the next slot if the image storage
+        /// settings ask for it; gives the slot, or -1. The trigger calls it for each read.
         /// </summary>
-        internal int CountRead(bool good, Image image)
+        internal int CountRead(bool good, string code)
         {
             if (good) mGoodReads++; else mBadReads++;
             IntegerParameter size = (IntegerParameter)Parameter(0, "/Communication/Interfaces/Input/Image storage size");
             int type = ((EnumerationParameter)Parameter(0, "/Image storage/Image type")).Value;
-            if (image == null || size.Value == size.Min || type == (good ? 0 : 1))
+            if (size.Value == size.Min || type == (good ? 0 : 1))
             {
                 return -1;
             }
             int slot = mNextSlot;
             mNextSlot = (slot + 1) % mSlots.Length;
-            mSlots[slot] = new Bitmap(image);
+            RectangleF box;
+            mSlots[slot] = Image.FromStream(new MemoryStream(Picture(code, out box)));
             return slot;
         }
 
@@ -86,7 +87,7 @@ namespace ReaderStandIn
         }
 
         [Command("GET /images")]
-        private byte[] GetImage(Client client, string argument, byte[] body)
+        private byte[] GetBufferedImage(Client client, string argument, byte[] body)
         {
             int slot = int.Parse(argument.Substring("/images/".Length));
             if (slot < 0 || slot >= mSlots.Length || mSlots[slot] == null) throw new ArgumentException("no image in slot " + slot);

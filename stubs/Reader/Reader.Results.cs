@@ -62,6 +62,7 @@ namespace ReaderStandIn
             string code = s < 0 ? mSetups.MainSetup.ContentDataObjects["/Communication/Protocols/raw/Error code"].ValueString : Symbologies[s, 0] + " " + id;
             string result = "<result id=\"" + id + "\" status=\"" + (s < 0 ? "failure" : "success") + "\" time=\"" + DateTime.Now.ToString("o")
                 + "\" symbology=\"" + (s < 0 ? "" : Symbologies[s, 0]) + "\"";
+            result += " imageSlot=\"" + CountRead(s >= 0, code) + "\""; // the process monitor's count and image slot: Reader.Monitor.cs
             if (s >= 0 && Flag(Symbologies[s, 2] + "/Data Validation/Pattern match"))
             {
                 string pattern = mSetups.MainSetup.ContentDataObjects[Symbologies[s, 2] + "/Data Validation/Match pattern"].ValueString;

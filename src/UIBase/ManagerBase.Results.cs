@@ -51,7 +51,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
         {
             if (Connected)
             {
-                Request(on ? "TRIGGER ON" : "TRIGGER OFF", null, 2000);
+                Request(on ? "TRIGGER ON" : "TRIGGER OFF", null, RequestTimeout);
             }
         }
 
@@ -60,31 +60,31 @@ namespace Cognex.GalnoRia.DataMan.UIBase
             return new SnapshotWorker(this);
         }
 
-        /// <summary>
-        /// Handles the reader's result, image and live-frame events (on the connection's thread);
-        /// false for any other event.
-        /// </summary>
-        protected internal bool HandleResultEvent(string name, byte[] body)
+        [ReaderEvent("result")]
+        private void OnResultEvent(string argument, byte[] body)
         {
-            switch (name)
-            {
-                case "result":
-                    CodeReadEventArgs read = new CodeReadEventArgs(DataManReadResult.Parse(Encoding.UTF8.GetString(body)));
-                    RaiseOnUiThread(delegate { if (CodeReadArrived != null) CodeReadArrived(this, read); });
-                    return true;
-                case "image":
-                    OnSnapshotArrived(Snapshot.Parse(body));
-                    return true;
-                case "svg":
-                    SnapShotEventArgs svg = new SnapShotEventArgs(Snapshot.Parse(body));
-                    RaiseOnUiThread(delegate { if (PresentationSvgArrived != null) PresentationSvgArrived(this, svg); });
-                    return true;
-                case "live":
-                    LiveStreamFrameArgs frame = new LiveStreamFrameArgs(Image.FromStream(new MemoryStream(body)));
-                    RaiseOnUiThread(delegate { if (LiveStreamFrameArrived != null) LiveStreamFrameArrived(frame); });
-                    return true;
-            }
-            return false;
+            CodeReadEventArgs e = new CodeReadEventArgs(DataManReadResult.Parse(Encoding.UTF8.GetString(body)));
+            RaiseOnUiThread(delegate { if (CodeReadArrived != null) CodeReadArrived(this, e); });
+        }
+
+        [ReaderEvent("image")]
+        private void OnImageEvent(string argument, byte[] body)
+        {
+            OnSnapshotArrived(Snapshot.Parse(body));
+        }
+
+        [ReaderEvent("svg")]
+        private void OnSvgEvent(string argument, byte[] body)
+        {
+            SnapShotEventArgs e = new SnapShotEventArgs(Snapshot.Parse(body));
+            RaiseOnUiThread(delegate { if (PresentationSvgArrived != null) PresentationSvgArrived(this, e); });
+        }
+
+        [ReaderEvent("live")]
+        private void OnLiveEvent(string argument, byte[] body)
+        {
+            LiveStreamFrameArgs e = new LiveStreamFrameArgs(Image.FromStream(new MemoryStream(body)));
+            RaiseOnUiThread(delegate { if (LiveStreamFrameArrived != null) LiveStreamFrameArrived(e); });
         }
 
         private void OnSnapshotArrived(Snapshot snapshot)
@@ -109,7 +109,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
                 byte[] body;
                 try
                 {
-                    body = mManager.Request("FILE " + SnapshotFile, null, 10000);
+                    body = mManager.Request("FILE " + SnapshotFile, null, RequestTimeout);
                 }
                 catch
                 {

@@ -898,8 +898,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 if (this.richTextBoxReadResultHistory.SelectionLength > 0)
                 {
                     Clipboard.SetDataObject(this.richTextBoxReadResultHistory.SelectedText, true);
-                    builder.Remove(this.richTextBoxReadResultHistory.SelectionStart, this.richTextBoxReadResultHistory.SelectionLength);
-                    this.richTextBoxReadResultHistory.Text = builder.ToString();
+                    this.richTextBoxReadResultHistory.SelectedText = "";
+                    builder.Remove(0, builder.Length).Append(this.richTextBoxReadResultHistory.Text);
                 }
                 Monitor.Pulse(generalLock);
             }
@@ -1227,14 +1227,15 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
         /// <summary>
         /// This is a static helper that re-invokes itself on the control's UI thread when called
-        /// from another thread. Invoke blocks until the UI thread has run it.
+        /// from another thread. BeginInvoke does not wait for the UI thread, so DoCode never waits
+        /// for it while holding generalLock, which the UI thread takes too.
         /// </summary>
         public static void SetText(Control ctrl, string text)
         {
             if (ctrl.InvokeRequired)
             {
                 object[] args = { ctrl, text };
-                ctrl.Invoke(new SetTextDelegate(SetText), args);
+                ctrl.BeginInvoke(new SetTextDelegate(SetText), args);
                 return;
             }
             ctrl.Text = text;
@@ -1247,7 +1248,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             if (ctrl.InvokeRequired)
             {
                 object[] args = { ctrl, pos };
-                ctrl.Invoke(new SelectTextDelegate(SelectText), args);
+                ctrl.BeginInvoke(new SelectTextDelegate(SelectText), args);
                 return;
             }
             // A zero-length selection at the end of the text moves the caret there, so

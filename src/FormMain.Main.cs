@@ -30,7 +30,10 @@ namespace Cognex.GalnoRia.DataMan.UI
         private static readonly Func<PaneBase>[] mPaneFactories =
         {
             () => new ResultsPane(),
+            () => new SymbologyPane(),
             () => new SetupSettingsPane(),
+            () => new DataFormattingPane(),
+            () => new DataValidationPane(),
         };
 
         public const string FreezeImagePath = "/Camera/Freeze image";
@@ -93,10 +96,6 @@ namespace Cognex.GalnoRia.DataMan.UI
             BrandForm();
             SetVersionString();
             menuButtonItemKnowledgebase.Visible = mKnowledgeBaseFile != null;
-            if (allPanes)
-            {
-                InitPanes();
-            }
             SetResourceBase(UIResources.ResourceBase);
             SetCurrentPane(connectionPane, false);
             ResetStatusBarFields();

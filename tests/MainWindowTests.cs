@@ -111,9 +111,10 @@ public class MainWindowTests : IDisposable
         Assert.Null(a["force-packet"]);
 
         Open("D", true, true);
-        Assert.Equal(3, Tree.Count);
         Connect();
         Assert.IsType<ConnectionPane>(Current);
+        Find<Button>("buttonDisconnect").PerformClick();
+        Assert.Equal(6, Tree.Count);
         Call("FormMain_KeyDown", mForm, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.D));
         Assert.True(F<MenuButtonItem>("menuButtonItemViewSecret").Visible && F<MenuBarItem>("menuBarItemCognex").Visible);
     }
@@ -123,7 +124,8 @@ public class MainWindowTests : IDisposable
     {
         Open();
         Connect();
-        Assert.Equal(new[] { "Connection", "Results", "Setups" }, new[] { Tree[0].Text, Tree[1].Text, Tree[2].Text });
+        Assert.Equal(new[] { "Connection", "Results", "Symbology Settings", "Setups", "Data Formatting", "Data Validation" },
+            new[] { Tree[0].Text, Tree[1].Text, Tree[2].Text, Tree[3].Text, Tree[4].Text, Tree[5].Text });
         Assert.IsType<ResultsPane>(Current);
         Assert.Equal(mManager.SetupContainer.MainSetup.NameTranslated, F<StatusBarPanel>("statusBarPanelSetup").Text);
         F<TreeView>("treeViewBasic").SelectedNode = Tree[0];
@@ -150,7 +152,7 @@ public class MainWindowTests : IDisposable
     {
         Open();
         Connect();
-        F<TreeView>("treeViewBasic").SelectedNode = Tree[2];
+        F<TreeView>("treeViewBasic").SelectedNode = Tree[3];
         Assert.IsType<SetupSettingsPane>(Current);
         Assert.True(Current.Visible);
         F<TD.SandBar.ToolBar>("toolBarTasks").Items[1].PerformClick();
@@ -217,7 +219,7 @@ public class MainWindowTests : IDisposable
         Click("menuButtonItemGerman");
         Assert.Equal("Strings_de", UIResources.ResourceBase);
         Assert.Equal(UIResources.GetString("MenuButtonItemHelp"), F<MenuBarItem>("menuBarItemHelp").Text);
-        Assert.Equal(UIResources.GetString("SetupPaneName"), Tree[2].Text);
+        Assert.Equal(UIResources.GetString("SetupPaneName"), Tree[3].Text);
         Assert.Equal(UIResources.GetString("FormMainConnected"), Status);
         Assert.False(F<MenuButtonItem>("menuButtonItemGerman").Enabled);
         string german = F<MenuBarItem>("menuBarItemHelp").Text;

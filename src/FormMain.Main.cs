@@ -262,6 +262,10 @@ namespace Cognex.GalnoRia.DataMan.UI
             {
                 axWebBrowserHelp.Navigate(path, ref o, ref oEmpty, ref oEmpty, ref oEmpty);
             }
+            else
+            {
+                axWebBrowserHelp.Text = "";
+            }
         }
 
         private PaneBase PaneOfNode(TreeNode node)

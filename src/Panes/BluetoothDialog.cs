@@ -351,7 +351,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
 
 
-        public virtual ManagerBase Manager
+        public override ManagerBase Manager
         {
             get
             {

@@ -84,6 +84,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.Dialogs.Add(btDialog.Text, btDialog);
             CustomCommandsSettingsDialog customCommandDialog = new CustomCommandsSettingsDialog();
             this.Dialogs.Add(customCommandDialog.Text, customCommandDialog);
+            SerialProtocolSettingsDialog spDialog = new SerialProtocolSettingsDialog();
+            this.Dialogs.Add(spDialog.Text, spDialog);
 
             // Hashtable enumeration order is not defined, so this list keeps the display order of
             // the dialogs alongside the lookup table.
@@ -91,6 +93,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             DialogNamesOrdered.Add(npcDialog.Text);
             DialogNamesOrdered.Add(btDialog.Text);
             DialogNamesOrdered.Add(customCommandDialog.Text);
+            DialogNamesOrdered.Add(spDialog.Text);
         }
 		#endregion
 		
@@ -106,6 +109,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             NonprintingCharactersDialog npcDialog = null;
             BluetoothDialog btDialog = null;
             CustomCommandsSettingsDialog customCommandDialog = null;
+            SerialProtocolSettingsDialog spDialog = null;
             foreach (PaneDialogBase pdb in Dialogs.Values)
             {
                 if (pdb is NonprintingCharactersDialog)
@@ -125,10 +129,15 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                     customCommandDialog = pdb as CustomCommandsSettingsDialog;
                     customCommandDialog.SetLanguage();
                 }
+                if (pdb is SerialProtocolSettingsDialog)
+                {
+                    spDialog = pdb as SerialProtocolSettingsDialog;
+                    spDialog.SetLanguage();
+                }
             }
 
             // The dialogs are keyed by their Text, which SetLanguage has just changed, so both
-            // collections are rebuilt under the new captions. This expects all three dialogs added
+            // collections are rebuilt under the new captions. This expects all four dialogs added
             // in the constructor to still be present; if one were missing, its variable would stay
             // null here.
             this.Dialogs.Clear();
@@ -137,9 +146,11 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.Dialogs.Add(npcDialog.Text, npcDialog);
             this.Dialogs.Add(btDialog.Text, btDialog);
             this.Dialogs.Add(customCommandDialog.Text, customCommandDialog);
+            this.Dialogs.Add(spDialog.Text, spDialog);
             DialogNamesOrdered.Add(npcDialog.Text);
             DialogNamesOrdered.Add(btDialog.Text);
             DialogNamesOrdered.Add(customCommandDialog.Text);
+            DialogNamesOrdered.Add(spDialog.Text);
 
             //BaseStation
             groupBoxBaseStationConnection.Text = UIResources.GetString("gbBaseStationConnection");
@@ -719,13 +730,13 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             //If the parameter is NULL then we hide the UI element
             if (countryCodeParameter == null)
             {
-                // The group box is hidden here, but its final visibility is decided again below
-                // once zero padding has been checked.
-                groupBoxPS2Settings.Visible = false;
+                // Only the language row is hidden; the group's visibility is decided below once
+                // zero padding has been checked.
+                labelKeyboardLanguage.Visible = comboBoxKeyboardLanguage.Visible = false;
             }
             else
             {
-                groupBoxPS2Settings.Visible = true;
+                labelKeyboardLanguage.Visible = comboBoxKeyboardLanguage.Visible = true;
                 PaneUtils.InitEnumerationCombo(comboBoxKeyboardLanguage, countryCodeParameter);
                 keyboardFound = false;
                 countryCodeParameter.ValueChanged += new ParameterValueChangedHandler(countryCodeParameter_ValueChanged);

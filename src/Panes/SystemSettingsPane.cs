@@ -69,6 +69,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         private System.Windows.Forms.CheckBox checkBoxEnableVibration;
 
         private System.Windows.Forms.GroupBox groupBoxPresentationMode;
+        private SystemSettingsInput systemSettingsInput;
         #endregion
 	
 
@@ -254,6 +255,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
             strTemp = Resources.UIResources.GetString("lblNoReadOutputString");
             this.labelNoRead.Text = strTemp;
+            this.systemSettingsInput.SetLanguage();
 
             strTemp = Resources.UIResources.GetString("gbValidationFailureAction");
             this.groupBoxValidationFailureAction.Text = strTemp;
@@ -360,6 +362,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.groupBoxPresentationMode = new System.Windows.Forms.GroupBox();
             this.checkBoxPresentationMode = new System.Windows.Forms.CheckBox();
             this.panelVVAction = new System.Windows.Forms.Panel();
+            this.systemSettingsInput = new SystemSettingsInput();
             this.groupBoxValidationFailureAction = new System.Windows.Forms.GroupBox();
             this.labelValidationLedColor = new System.Windows.Forms.Label();
             this.labelValidationBeepNo = new System.Windows.Forms.Label();
@@ -390,6 +393,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.panelBack.Controls.Add(this.panelAction);
             this.panelBack.Controls.Add(this.panelPresentationMode);
             this.panelBack.Controls.Add(this.panelVVAction);
+            this.panelBack.Controls.Add(this.systemSettingsInput);
             this.panelBack.Location = new System.Drawing.Point(0, 0);
             this.panelBack.Name = "panelBack";
             this.panelBack.Size = new System.Drawing.Size(464, 480);
@@ -607,6 +611,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.panelVVAction.Name = "panelVVAction";
             this.panelVVAction.Size = new System.Drawing.Size(464, 176);
             this.panelVVAction.TabIndex = 19;
+            this.systemSettingsInput.Name = "systemSettingsInput";
             // 
             // groupBoxValidationFailureAction
             // 
@@ -1215,6 +1220,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             }
 
 
+            this.systemSettingsInput.Init(this.mManager);
+
             // This must come after every parameter above has been added to mContentParameters.
             // Dependencies are gathered only from that list.
             this.SubscribeDependentParams();
@@ -1320,6 +1327,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             {
                 this.goodVibrationParameter.ValueChanged -= new ParameterValueChangedHandler(this.goodVibrationParameter_ValueChanged);
             }
+
+            this.systemSettingsInput.UnInit();
 
             // Dependencies are recomputed rather than stored. The removal matches the earlier
             // subscription only while the Show and State expressions still name the same
@@ -1500,6 +1509,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 this.panelAction.Location = new System.Drawing.Point(0, 64 + 24);
                 this.panelVVAction.Location = new System.Drawing.Point(0, 296);
             }
+            this.systemSettingsInput.Location = new System.Drawing.Point(0, this.panelVVAction.Bottom);
 
 
             // The panel and the pane are resized to the lowest child bottom. AutoScroll then

@@ -18,6 +18,9 @@ using Cognex.GalnoRia.DataMan.UI.Resources;
 
 namespace Cognex.GalnoRia.DataMan.UI.Panes
 {
+	// The drawing type; ROOT.Font, a namespace, would hide it.
+	using Font = System.Drawing.Font;
+
 	public class ResultsLoggingDialog : PaneDialogBase
 	{
 		/// <summary>

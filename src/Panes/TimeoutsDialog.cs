@@ -38,7 +38,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         {
             Text = TitleText = UIResources.GetString("TimeoutsDialogName");
             Name = UIResources.GetString("TimeoutsDialogNameEnglish");
-            groupBoxTimeouts.Text = UIResources.GetString("gbTimeouts");
+            groupBoxTimeouts.Text = Text;
             labelTriggerTimeout.Text = UIResources.GetString("lblTriggerTimeout");
             labelIdleTimeout.Text = UIResources.GetString("lblIdleTimeout");
         }

@@ -20,6 +20,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 
         public event CodeHandler CodeReadArrived;
         public event SnapShotHandler SnapshotArrived;
+        public event BufferedImageHandler BufferedImageArrived;
         public event EventHandler SnapshotCanceled;
         public event SnapShotHandler PresentationSvgArrived;
         public event ProgressReportHandler IncomingDataProgressChanged;

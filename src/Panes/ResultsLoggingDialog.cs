@@ -1020,7 +1020,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 					{
 						if (this.checkBoxSaveDecodedImages.Checked)
 						{
-							if ((mLastCode != null) && (mLastCode.GeneralStatus == DataManResultAvailability.success))
+							// A missing folder skips only this image.
+							if ((mLastCode != null) && (mLastCode.GeneralStatus == DataManResultAvailability.success) && Directory.Exists(this.textBoxSaveDecodedImagesPath.Text))
 							{
 								try
 								{
@@ -1028,13 +1029,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
 									// Create the directory part of the file name.
 									string path = this.textBoxSaveDecodedImagesPath.Text;
-									// Returning here leaves the whole handler, not just this
-									// branch. A missing decoded-images folder therefore also skips
-									// the failed-image save and the code-quality report for this
-									// snapshot. The lock is still released, because return runs
-									// through the lock's finally.
-									if (!Directory.Exists(path)) return;
-									path += "\\";
+									path += Path.DirectorySeparatorChar;
 									if (this.checkBoxSaveDecodedImagesPrefix.Checked)
 									{
 										path += this.textBoxSaveDecodedImagesPrefix.Text;
@@ -1073,7 +1068,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
 						if (this.checkBoxSaveFailedImages.Checked)
 						{
-							if ((mLastCode != null) && (mLastCode.GeneralStatus == DataManResultAvailability.failure))
+							if ((mLastCode != null) && (mLastCode.GeneralStatus == DataManResultAvailability.failure) && Directory.Exists(this.textBoxSaveFailedImagesPath.Text))
 							{
 								try
 								{
@@ -1081,10 +1076,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
 									// Create the directory part of the file name.
 									string path = this.textBoxSaveFailedImagesPath.Text;
-									// As above, a missing failed-images folder returns out of the
-									// handler and skips the code-quality report that follows.
-									if (!Directory.Exists(path)) return;
-									path += "\\";
+									path += Path.DirectorySeparatorChar;
 									if (this.checkBoxSaveFailedImagesPrefix.Checked)
 									{
 										path += this.textBoxSaveFailedImagesPrefix.Text;
@@ -1664,7 +1656,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 					{
 						if ((result.CodeQualityStatus != DataManResultAvailability.notPresent) || (result.ValidationStatus != DataManResultAvailability.notPresent))
 						{
-							if (this.checkBoxSaveCodeQuality.Checked)
+							// A missing folder skips only the report; mLastCode is still updated below.
+							if (this.checkBoxSaveCodeQuality.Checked && Directory.Exists(this.textBoxSaveCodeQualityPath.Text))
 							{
 								StreamWriter sw = null;
 								try
@@ -1672,11 +1665,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
 									// Create the directory part of the file name.
 									string path = this.textBoxSaveCodeQualityPath.Text;
-									// This return skips the mLastCode update at the end of the
-									// lock, so while the report folder is missing the snapshot
-									// handler keeps pairing with an older read.
-									if (!Directory.Exists(path)) return;
-									path += "\\";
+									path += Path.DirectorySeparatorChar;
 									if (this.checkBoxSaveCodeQualityPrefix.Checked)
 									{
 										path += this.textBoxSaveCodeQualityPrefix.Text;
@@ -2402,7 +2391,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 					// Create the directory part of the file name.
 					string path = this.textBoxSaveBufferedImagesPath.Text;
 					if (!Directory.Exists(path)) return;
-					path += "\\";
+					path += Path.DirectorySeparatorChar;
 					if (this.checkBoxSaveBufferedImagesPrefix.Checked)
 					{
 						path += this.textBoxSaveBufferedImagesPrefix.Text;

@@ -20,7 +20,6 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 
         public event CodeHandler CodeReadArrived;
         public event SnapShotHandler SnapshotArrived;
-        public event BufferedImageHandler BufferedImageArrived;
         public event EventHandler SnapshotCanceled;
         public event SnapShotHandler PresentationSvgArrived;
         public event ProgressReportHandler IncomingDataProgressChanged;

@@ -60,7 +60,8 @@ namespace ReaderStandIn
             }
             int id = ++mReads, s = SymbologyInView();
             string code = s < 0 ? mSetups.MainSetup.ContentDataObjects["/Communication/Protocols/raw/Error code"].ValueString : Symbologies[s, 0] + " " + id;
-            string result = "<result id=\"" + id + "\" status=\"" + (s < 0 ? "failure" : "success") + "\" time=\"" + DateTime.Now.ToString("o")
+            mLastImage = ReaderConnection.Bytes(Snapshot(code, id));
+            string result = "<result id=\"" + id + "\" imageSlot=\"" + StoreImage(mLastImage, s >= 0) + "\" status=\"" + (s < 0 ? "failure" : "success") + "\" time=\"" + DateTime.Now.ToString("o")
                 + "\" symbology=\"" + (s < 0 ? "" : Symbologies[s, 0]) + "\"";
             if (s >= 0 && Flag(Symbologies[s, 2] + "/Data Validation/Pattern match"))
             {
@@ -74,7 +75,6 @@ namespace ReaderStandIn
                 result += ">";
             }
             Broadcast("result", "", ReaderConnection.Bytes(result + "<code>" + SecurityElement.Escape(code) + "</code></result>"), null);
-            mLastImage = ReaderConnection.Bytes(Snapshot(code, id));
             if (Flag("/Communication/Transfer and display images") && Flag("/Communication/Active image transfer"))
             {
                 Broadcast("image", id.ToString(), mLastImage, null);

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
-using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.UIBase;
 
 namespace Cognex.GalnoRia.DataMan.UI.Panes
@@ -30,17 +29,19 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             InitializeComponent();
             mLabels = new Label[] { labelTriggerTimeout, labelIdleTimeout };
             mValues = new NumericUpDown[] { numericUpDownTriggerTimeout, numericUpDownIdleTimeout };
-            Text = TitleText = UIResources.GetString("TimeoutsDialogName");
-            Name = UIResources.GetString("TimeoutsDialogNameEnglish");
+            SetLanguage();
         }
 
+        /// <summary>
+        /// The texts are literals until their keys exist (TimeoutsDialogName,
+        /// TimeoutsDialogNameEnglish, lblTriggerTimeout, lblIdleTimeout).
+        /// </summary>
         public override void SetLanguage()
         {
-            Text = TitleText = UIResources.GetString("TimeoutsDialogName");
-            Name = UIResources.GetString("TimeoutsDialogNameEnglish");
-            groupBoxTimeouts.Text = Text;
-            labelTriggerTimeout.Text = UIResources.GetString("lblTriggerTimeout");
-            labelIdleTimeout.Text = UIResources.GetString("lblIdleTimeout");
+            Text = TitleText = groupBoxTimeouts.Text = "Timeouts";
+            Name = "Timeouts";
+            labelTriggerTimeout.Text = "Trigger timeout (ms):";
+            labelIdleTimeout.Text = "Idle timeout (s):";
         }
 
         private void InitializeComponent()
@@ -78,7 +79,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.groupBoxTimeouts.Size = new System.Drawing.Size(464, 96);
             this.groupBoxTimeouts.TabIndex = 0;
             this.groupBoxTimeouts.TabStop = false;
-            this.groupBoxTimeouts.Text = "Timeouts";
             // 
             // labelTriggerTimeout
             // 
@@ -86,7 +86,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.labelTriggerTimeout.Name = "labelTriggerTimeout";
             this.labelTriggerTimeout.Size = new System.Drawing.Size(208, 23);
             this.labelTriggerTimeout.TabIndex = 0;
-            this.labelTriggerTimeout.Text = "Trigger timeout (ms)";
             // 
             // numericUpDownTriggerTimeout
             // 
@@ -102,7 +101,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.labelIdleTimeout.Name = "labelIdleTimeout";
             this.labelIdleTimeout.Size = new System.Drawing.Size(208, 23);
             this.labelIdleTimeout.TabIndex = 2;
-            this.labelIdleTimeout.Text = "Idle timeout (s)";
             // 
             // numericUpDownIdleTimeout
             // 

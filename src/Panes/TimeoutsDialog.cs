@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.UIBase;
+using Cognex.GalnoRia.DataMan.UI.Resources;
 
 namespace Cognex.GalnoRia.DataMan.UI.Panes
 {
@@ -32,16 +33,12 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             SetLanguage();
         }
 
-        /// <summary>
-        /// The texts are literals until their keys exist (TimeoutsDialogName,
-        /// TimeoutsDialogNameEnglish, lblTriggerTimeout, lblIdleTimeout).
-        /// </summary>
         public override void SetLanguage()
         {
-            Text = TitleText = groupBoxTimeouts.Text = "Timeouts";
-            Name = "Timeouts";
-            labelTriggerTimeout.Text = "Trigger timeout (ms):";
-            labelIdleTimeout.Text = "Idle timeout (s):";
+            Text = TitleText = groupBoxTimeouts.Text = UIResources.GetString("TimeoutsDialogName");
+            Name = UIResources.GetString("TimeoutsDialogNameEnglish");
+            labelTriggerTimeout.Text = UIResources.GetString("lblTriggerTimeout");
+            labelIdleTimeout.Text = UIResources.GetString("lblIdleTimeout");
         }
 
         private void InitializeComponent()

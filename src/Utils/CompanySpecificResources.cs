@@ -1,12 +1,11 @@
 using System;
 using System.Drawing;
-using System.IO;
 
 namespace Cognex.GalnoRia.DataMan.Utils
 {
     /// <summary>
     /// Branding of the tool. A getter that gives null means "not branded": the tool keeps its own
-    /// text. Only ApplicationDataFolder always names a real, writable folder.
+    /// text (ApplicationDataFolder: the tool's own folder name below the user's application data).
     /// </summary>
     public static class CompanySpecificResources
     {
@@ -18,14 +17,6 @@ namespace Cognex.GalnoRia.DataMan.Utils
         public static string AboutLinkText { get { return null; } }
         public static string KnowledgebaseLocation { get { return null; } }
 
-        public static string ApplicationDataFolder
-        {
-            get
-            {
-                string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SetupTool");
-                Directory.CreateDirectory(folder);
-                return folder;
-            }
-        }
+        public static string ApplicationDataFolder { get { return null; } }
     }
 }

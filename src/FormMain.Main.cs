@@ -32,6 +32,8 @@ namespace Cognex.GalnoRia.DataMan.UI
             () => new ResultsPane(),
             () => new SymbologyPane(),
             () => new SetupSettingsPane(),
+            () => new CommunicationSettingsPane(),
+            () => new SystemSettingsPane(),
             () => new DataFormattingPane(),
             () => new DataValidationPane(),
         };

@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
+using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.Utils;
 
 namespace Cognex.GalnoRia.DataMan.UIBase
@@ -53,7 +54,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 
         /// <summary>
         /// Writes the reader's information ("/Info/..." values, fresh from the reader) to
-        /// DeviceInfo.txt in the application data folder.
+        /// DeviceInfo.txt in the tool's application data folder.
         /// </summary>
         public class SaveDeviceInfoWorker : WorkerThreadBase
         {
@@ -72,7 +73,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
                         text.AppendLine(p.ParameterPathIdentifier + " = " + p.ValueString);
                     }
                 }
-                File.WriteAllText(Path.Combine(CompanySpecificResources.ApplicationDataFolder, "DeviceInfo.txt"), text.ToString());
+                File.WriteAllText(Path.Combine(DataFolder(), "DeviceInfo.txt"), text.ToString());
             }
         }
 
@@ -90,7 +91,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
             {
                 ReportProgress(0, 100, 0, SnapshotFile);
                 Snapshot snapshot = Snapshot.Parse(mManager.Request("FILE " + SnapshotFile, null, 10000));
-                snapshot.SnapshotImage.Save(Path.Combine(CompanySpecificResources.ApplicationDataFolder, "Snapshot_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".bmp"));
+                snapshot.SnapshotImage.Save(Path.Combine(DataFolder(), "Snapshot_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".bmp"));
                 ReportProgress(0, 100, 100, SnapshotFile);
             }
         }
@@ -109,6 +110,15 @@ namespace Cognex.GalnoRia.DataMan.UIBase
                 vsBmpEventArgs e = new vsBmpEventArgs(Image.FromStream(new MemoryStream(mManager.Request("FILE /vs.bmp", null, 10000))));
                 mManager.RaiseOnUiThread(delegate { if (mManager.vsBmpArrived != null) mManager.vsBmpArrived(mManager, e); });
             }
+        }
+
+        /// <summary>
+        /// The tool's folder below the user's application data (made if missing).
+        /// </summary>
+        private static string DataFolder()
+        {
+            string name = CompanySpecificResources.ApplicationDataFolder ?? UIResources.GetString("ApplicationDataFolder");
+            return Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), name)).FullName;
         }
 
         public WorkerThreadBase GetFirmwareUpdateWorker(string file)

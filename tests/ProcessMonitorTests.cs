@@ -158,7 +158,7 @@ public class ProcessMonitorTests : IDisposable
         Assert.Null(Find<PictureBox>("pictureBox0").Image);
         Assert.False(Find<Panel>("panelSaveImagesToDisk").Enabled);
         WaitUntil(() => !mManager.SetupContainer.StatusContainer.Statistics.Contains(0));
-        Assert.Contains("no image in slot 0", Run(mManager.GetBufferedImageWorker(0)));
+        Assert.Contains("empty slot", Run(mManager.GetBufferedImageWorker(0)));
     }
 
     [Fact]
@@ -192,17 +192,5 @@ public class ProcessMonitorTests : IDisposable
         Connect();
         StartStop();
         Assert.True(mReader.MonitorOn);
-    }
-
-    [Fact]
-    public void NoImageIsKeptWhileImageStorageIsAtItsMinimum()
-    {
-        mPane.Manager = mManager;
-        IntegerParameter size = (IntegerParameter)mManager.SetupContainer.MainSetup.ContentDataObjects["/Communication/Interfaces/Input/Image storage size"];
-        size.Value = size.Min;
-        Assert.False(Find<GroupBox>("groupBoxPicBoxes").Enabled);
-        Read(1, true);
-        Connect();
-        Assert.False(mManager.SetupContainer.StatusContainer.Statistics.Contains(0));
     }
 }

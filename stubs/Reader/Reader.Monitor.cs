@@ -1,20 +1,16 @@
 // Stands in for the real reader (a device): its process monitor. It counts its reads, good and bad,
-// and keeps the images of its last reads in six slots, taking them in turn: which reads by
-// "/Image storage/Image type" (failed, passed or all), none while
-// "/Communication/Interfaces/Input/Image storage size" is at its minimum (kept for burst mode).
+// and reports them with the slots of its image buffer (Reader.ImageBuffer.cs) that hold an image.
 // Requests:
 //   SET /monitor          body "on" or "off": turns the process monitor on or off
-//   GET /statistics       body: the counts and the slots' thumbnails (format: src/DataObjects/StatusContainer.cs)
+//   GET /statistics       body: the counts and the used slots' thumbnails (format: src/DataObjects/StatusContainer.cs)
 //   DELETE /statistics    sets the counts back to zero
-//   GET /images/<slot>    body: the image kept in the slot (BMP); an error for an empty slot
-//   DELETE /images        empties the slots
+//   DELETE /imagebuffer   empties the image buffer's slots
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Xml;
 using Cognex.GalnoRia.DataMan.Backend;
-using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 
 namespace ReaderStandIn
 {
@@ -22,30 +18,16 @@ namespace ReaderStandIn
     {
         private uint mGoodReads;
         private uint mBadReads;
-        private Image[] mSlots = new Image[6];
-        private int mNextSlot;
 
         /// <summary>True while the process monitor is on.</summary>
         public bool MonitorOn { get; private set; }
 
         /// <summary>
-        /// Counts a read and keeps its image (of the code text) in the next slot if the image storage
-        /// settings ask for it; gives the slot, or -1. The trigger calls it for each read.
+        /// Counts a read; the trigger calls it for each one.
         /// </summary>
-        internal int CountRead(bool good, string code)
+        private void CountRead(bool good)
         {
             if (good) mGoodReads++; else mBadReads++;
-            IntegerParameter size = (IntegerParameter)Parameter(0, "/Communication/Interfaces/Input/Image storage size");
-            int type = ((EnumerationParameter)Parameter(0, "/Image storage/Image type")).Value;
-            if (size.Value == size.Min || type == (good ? 0 : 1))
-            {
-                return -1;
-            }
-            int slot = mNextSlot;
-            mNextSlot = (slot + 1) % mSlots.Length;
-            RectangleF box;
-            mSlots[slot] = Image.FromStream(new MemoryStream(Picture(code, out box)));
-            return slot;
         }
 
         [Command("SET /monitor")]
@@ -68,12 +50,16 @@ namespace ReaderStandIn
             // It handles each trigger before the next, so it misses none and overruns none.
             foreach (string none in new string[] { "triggersMissed", "bufferOverflows", "triggerOverruns" }) e.SetAttribute(none, "0");
             e.SetAttribute("legacy", "false");
-            for (int i = 0; i < mSlots.Length; i++)
+            for (int i = 0; i < mImageSlots.Length; i++)
             {
-                if (mSlots[i] == null) continue;
+                if (mImageSlots[i] == null) continue;
+                XmlDocument image = new XmlDocument();
+                image.LoadXml(ReaderConnection.Text(mImageSlots[i]));
+                MemoryStream thumbnail = new MemoryStream();
+                new Bitmap(Image.FromStream(new MemoryStream(Convert.FromBase64String(image.SelectSingleNode("/image/png").InnerText))), 80, 30).Save(thumbnail, ImageFormat.Png);
                 XmlElement slot = doc.CreateElement("slot");
                 slot.SetAttribute("n", i.ToString());
-                slot.InnerText = Convert.ToBase64String(Encode(new Bitmap(mSlots[i], 80, 60), ImageFormat.Png));
+                slot.InnerText = Convert.ToBase64String(thumbnail.ToArray());
                 e.AppendChild(slot);
             }
             return ReaderConnection.Bytes(doc.OuterXml);
@@ -86,27 +72,12 @@ namespace ReaderStandIn
             return null;
         }
 
-        [Command("GET /images")]
-        private byte[] GetBufferedImage(Client client, string argument, byte[] body)
+        [Command("DELETE /imagebuffer")]
+        private byte[] DeleteImageBuffer(Client client, string argument, byte[] body)
         {
-            int slot = int.Parse(argument.Substring("/images/".Length));
-            if (slot < 0 || slot >= mSlots.Length || mSlots[slot] == null) throw new ArgumentException("no image in slot " + slot);
-            return Encode(mSlots[slot], ImageFormat.Bmp);
-        }
-
-        [Command("DELETE /images")]
-        private byte[] DeleteImages(Client client, string argument, byte[] body)
-        {
-            Array.Clear(mSlots, 0, mSlots.Length);
+            Array.Clear(mImageSlots, 0, mImageSlots.Length);
             mNextSlot = 0;
             return null;
-        }
-
-        private static byte[] Encode(Image image, ImageFormat format)
-        {
-            MemoryStream stream = new MemoryStream();
-            image.Save(stream, format);
-            return stream.ToArray();
         }
     }
 }

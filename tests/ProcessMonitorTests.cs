@@ -102,12 +102,12 @@ public class ProcessMonitorTests : IDisposable
         Assert.False(button.Enabled);
         WaitUntil(() => button.Enabled);
         Assert.True(mReader.MonitorOn);
-        Assert.Equal(UIResources.GetString("btnStopLogging") ?? "", button.Text);
+        Assert.Equal(UIResources.GetString("btnStopLogging"), button.Text);
         Assert.False(Find<Button>("buttonClearStatistics").Enabled);
 
         StartStop();
         Assert.False(mReader.MonitorOn);
-        Assert.Equal(UIResources.GetString("btnStartLogging") ?? "", button.Text);
+        Assert.Equal(UIResources.GetString("btnStartLogging"), button.Text);
         Assert.True(Find<Button>("buttonClearStatistics").Enabled);
     }
 
@@ -187,7 +187,7 @@ public class ProcessMonitorTests : IDisposable
         mPane.Manager = mManager;
         mManager.Disconnect();
         StartStop();
-        Assert.Equal(UIResources.GetString("btnStartLogging") ?? "", Find<Button>("buttonStartStopProcessMonitor").Text);
+        Assert.Equal(UIResources.GetString("btnStartLogging"), Find<Button>("buttonStartStopProcessMonitor").Text);
         // So the next click turns it on, not off.
         Connect();
         StartStop();

@@ -220,6 +220,7 @@ namespace Cognex.GalnoRia.DataMan.UI
             }
             currentPane = pane;
             pane.Advanced = advanced;
+            pane.TitleText = pane.MenuItemName;
             if (pane.Parent != panelMain)
             {
                 pane.Dock = pane.RecommendedDockStyle;

@@ -36,6 +36,7 @@ namespace Cognex.GalnoRia.DataMan.UI
             () => new SystemSettingsPane(),
             () => new DataFormattingPane(),
             () => new DataValidationPane(),
+            () => new ProcessMonitorPane(),
         };
 
         public const string FreezeImagePath = "/Camera/Freeze image";
@@ -95,6 +96,7 @@ namespace Cognex.GalnoRia.DataMan.UI
             mManager.SnapshotArrived += new SnapShotHandler(mManagerSaveImage_Enabled);
             mManager.SaveBurstMenuMsg += mManager_SaveBurstMenuMsg;
             mManager.vsBmpArrived += mManager_vsBmpArrived;
+            mManager.ProcessMonitorStateChanged += new BooleanHandler(mManager_ProcessMonitorStateChanged);
             BrandForm();
             SetVersionString();
             menuButtonItemKnowledgebase.Visible = mKnowledgeBaseFile != null;
@@ -147,6 +149,19 @@ namespace Cognex.GalnoRia.DataMan.UI
                 if (mLearnedSymbology != null) mLearnedSymbology.ValueChanged += delegate { SetLearnCodeStatus(); };
             }
             panesInitialised = true;
+        }
+
+        /// <summary>
+        /// While the process monitor runs, the results pane lists what it reports and the
+        /// trigger keys are off.
+        /// </summary>
+        private void mManager_ProcessMonitorStateChanged(object sender, BooleanEventArgs e)
+        {
+            if (e.Value != mProcessMonitorOn)
+            {
+                mProcessMonitorOn = e.Value;
+                ((ResultsPane)panesOrdered[0]).SetProcessMonitorState(e.Value);
+            }
         }
 
         private void connectionPane_Connected(object sender, EventArgs e)

@@ -246,6 +246,31 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
+    public void ProcessMonitorTurnsTheTriggerKeysOffAndListsEachReadOnce()
+    {
+        Open();
+        Connect();
+        DataGridView history = Find<DataGridView>("dataGridResultHistory");
+        Button startStop = Find<Button>("buttonStartStopProcessMonitor");
+        Control pane = startStop;
+        while (!(pane is ProcessMonitorPane)) pane = pane.Parent;
+        Call("SetCurrentPane", pane, false);
+        startStop.PerformClick();
+        WaitUntil(() => F<bool>("mProcessMonitorOn"));
+        Call("FormMain_KeyDown", mForm, new KeyEventArgs(Keys.Control | Keys.T));
+        Call("FormMain_KeyUp", mForm, new KeyEventArgs(Keys.T));
+        for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(20); }
+        Assert.Equal(0, history.Rows.Count);
+        WaitUntil(() => startStop.Enabled);
+        startStop.PerformClick();
+        WaitUntil(() => !F<bool>("mProcessMonitorOn"));
+        Click("buttonItemTrigger");
+        WaitUntil(() => history.Rows.Count == 1);
+        for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(20); }
+        Assert.Equal(1, history.Rows.Count);
+    }
+
+    [Fact]
     public void ZoomButtonsFollowTheResultsImage()
     {
         Open();

@@ -114,7 +114,7 @@ public class MainWindowTests : IDisposable
         Connect();
         Assert.IsType<ConnectionPane>(Current);
         Find<Button>("buttonDisconnect").PerformClick();
-        Assert.Equal(8, Tree.Count);
+        Assert.Equal(9, Tree.Count);
         Call("FormMain_KeyDown", mForm, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.D));
         Assert.True(F<MenuButtonItem>("menuButtonItemViewSecret").Visible && F<MenuBarItem>("menuBarItemCognex").Visible);
     }
@@ -124,7 +124,7 @@ public class MainWindowTests : IDisposable
     {
         Open();
         Connect();
-        Assert.Equal(8, Tree.Count);
+        Assert.Equal(9, Tree.Count);
         Assert.Equal(new[] { "Connection", "Results", "Symbology Settings", "Setups" }, new[] { Tree[0].Text, Tree[1].Text, Tree[2].Text, Tree[3].Text });
         Assert.IsType<ResultsPane>(Current);
         Assert.Equal(mManager.SetupContainer.MainSetup.NameTranslated, F<StatusBarPanel>("statusBarPanelSetup").Text);

@@ -20,8 +20,8 @@ namespace Cognex.GalnoRia.DataMan.UI
         public FormSplash()
         {
             InitializeComponent();
-            labelTitle.Text = "Setup Tool";
-            labelLoading.Text = "Loading...";
+            labelTitle.Text = UIResources.GetString("SplashTitle");
+            labelLoading.Text = UIResources.GetString("SplashLoading");
         }
 
         private void InitializeComponent()

@@ -83,9 +83,9 @@ namespace Cognex.GalnoRia.DataMan.Controls.PropertyGridView
 
         public void SetLanguage()
         {
-            dataGridViewParameters.Columns[0].HeaderText = "Setup";
-            dataGridViewParameters.Columns[1].HeaderText = "Parameter";
-            dataGridViewParameters.Columns[2].HeaderText = "Value";
+            dataGridViewParameters.Columns[0].HeaderText = UIResources.GetString("AdvancedPaneSetup");
+            dataGridViewParameters.Columns[1].HeaderText = UIResources.GetString("AdvancedPaneParameter");
+            dataGridViewParameters.Columns[2].HeaderText = UIResources.GetString("AdvancedPaneValue");
         }
 
         private void dataGridViewParameters_CellEndEdit(object sender, DataGridViewCellEventArgs e)

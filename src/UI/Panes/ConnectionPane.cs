@@ -137,7 +137,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             mManager = (DynamicGuiManager)manager;
             mManager.Disconnected += new EventHandler(mManager_Disconnected);
             ShowConnect = labelForced.Visible = showConnect;
-            labelForced.Text = "Speed, packet size: " + (forceSpeed < 0 ? "-" : forceSpeed.ToString()) + ", " + (forcePacketSize < 0 ? "-" : forcePacketSize.ToString());
+            labelForced.Text = UIResources.GetString("ConnectionPaneForced") + " " + (forceSpeed < 0 ? "-" : forceSpeed.ToString()) + ", " + (forcePacketSize < 0 ? "-" : forcePacketSize.ToString());
             textBoxAddress.Text = DynamicGuiManager.DefaultHost;
             numericUpDownPort.Value = Math.Max(1, Math.Min(65535, DynamicGuiManager.DefaultPort));
         }
@@ -150,7 +150,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
         public override string MenuItemName
         {
-            get { return "Connection"; }
+            get { return UIResources.GetString("ConnectionPaneName"); }
         }
 
         public bool IsDisconnected()
@@ -166,6 +166,10 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         public override void SetLanguage()
         {
             TitleText = MenuItemName;
+            labelAddress.Text = UIResources.GetString("ConnectionPaneAddress");
+            labelPort.Text = UIResources.GetString("ConnectionPanePort");
+            buttonConnect.Text = UIResources.GetString("ConnectionPaneConnect");
+            buttonDisconnect.Text = UIResources.GetString("ConnectionPaneDisconnect");
             if (mState == State.Connected)
             {
                 labelState.Text = UIResources.GetString("FormMainConnected");
@@ -215,7 +219,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
         private void connectWorker_Failed(object sender, TaskMessageArgs e)
         {
-            string text = "No connection to " + textBoxAddress.Text + ":" + numericUpDownPort.Value + ": " + e.Message;
+            string text = UIResources.GetString("ConnectionPaneFailed") + " " + textBoxAddress.Text + ":" + numericUpDownPort.Value + ": " + e.Message;
             SetState(State.Disconnected, text);
             if (ShowMessageBoxes)
             {

@@ -30,7 +30,13 @@ namespace Cognex.GalnoRia.DataMan.UI
         private static readonly Func<PaneBase>[] mPaneFactories =
         {
             () => new ResultsPane(),
+            () => new SymbologyPane(),
             () => new SetupSettingsPane(),
+            () => new CommunicationSettingsPane(),
+            () => new SystemSettingsPane(),
+            () => new DataFormattingPane(),
+            () => new DataValidationPane(),
+            () => new ProcessMonitorPane(),
         };
 
         public const string FreezeImagePath = "/Camera/Freeze image";
@@ -90,13 +96,10 @@ namespace Cognex.GalnoRia.DataMan.UI
             mManager.SnapshotArrived += new SnapShotHandler(mManagerSaveImage_Enabled);
             mManager.SaveBurstMenuMsg += mManager_SaveBurstMenuMsg;
             mManager.vsBmpArrived += mManager_vsBmpArrived;
+            mManager.ProcessMonitorStateChanged += new BooleanHandler(mManager_ProcessMonitorStateChanged);
             BrandForm();
             SetVersionString();
             menuButtonItemKnowledgebase.Visible = mKnowledgeBaseFile != null;
-            if (allPanes)
-            {
-                InitPanes();
-            }
             SetResourceBase(UIResources.ResourceBase);
             SetCurrentPane(connectionPane, false);
             ResetStatusBarFields();
@@ -146,6 +149,19 @@ namespace Cognex.GalnoRia.DataMan.UI
                 if (mLearnedSymbology != null) mLearnedSymbology.ValueChanged += delegate { SetLearnCodeStatus(); };
             }
             panesInitialised = true;
+        }
+
+        /// <summary>
+        /// While the process monitor runs, the results pane lists what it reports and the
+        /// trigger keys are off.
+        /// </summary>
+        private void mManager_ProcessMonitorStateChanged(object sender, BooleanEventArgs e)
+        {
+            if (e.Value != mProcessMonitorOn)
+            {
+                mProcessMonitorOn = e.Value;
+                ((ResultsPane)panesOrdered[0]).SetProcessMonitorState(e.Value);
+            }
         }
 
         private void connectionPane_Connected(object sender, EventArgs e)
@@ -219,6 +235,7 @@ namespace Cognex.GalnoRia.DataMan.UI
             }
             currentPane = pane;
             pane.Advanced = advanced;
+            pane.TitleText = pane.MenuItemName;
             if (pane.Parent != panelMain)
             {
                 pane.Dock = pane.RecommendedDockStyle;
@@ -262,6 +279,10 @@ namespace Cognex.GalnoRia.DataMan.UI
             if (System.IO.File.Exists(path))
             {
                 axWebBrowserHelp.Navigate(path, ref o, ref oEmpty, ref oEmpty, ref oEmpty);
+            }
+            else
+            {
+                axWebBrowserHelp.Text = "";
             }
         }
 

@@ -111,9 +111,10 @@ public class MainWindowTests : IDisposable
         Assert.Null(a["force-packet"]);
 
         Open("D", true, true);
-        Assert.Equal(3, Tree.Count);
         Connect();
         Assert.IsType<ConnectionPane>(Current);
+        Find<Button>("buttonDisconnect").PerformClick();
+        Assert.Equal(9, Tree.Count);
         Call("FormMain_KeyDown", mForm, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.D));
         Assert.True(F<MenuButtonItem>("menuButtonItemViewSecret").Visible && F<MenuBarItem>("menuBarItemCognex").Visible);
     }
@@ -123,7 +124,8 @@ public class MainWindowTests : IDisposable
     {
         Open();
         Connect();
-        Assert.Equal(new[] { "Connection", "Results", "Setups" }, new[] { Tree[0].Text, Tree[1].Text, Tree[2].Text });
+        Assert.Equal(9, Tree.Count);
+        Assert.Equal(new[] { "Connection", "Results", "Symbology Settings", "Setups" }, new[] { Tree[0].Text, Tree[1].Text, Tree[2].Text, Tree[3].Text });
         Assert.IsType<ResultsPane>(Current);
         Assert.Equal(mManager.SetupContainer.MainSetup.NameTranslated, F<StatusBarPanel>("statusBarPanelSetup").Text);
         F<TreeView>("treeViewBasic").SelectedNode = Tree[0];
@@ -150,7 +152,7 @@ public class MainWindowTests : IDisposable
     {
         Open();
         Connect();
-        F<TreeView>("treeViewBasic").SelectedNode = Tree[2];
+        F<TreeView>("treeViewBasic").SelectedNode = Tree[3];
         Assert.IsType<SetupSettingsPane>(Current);
         Assert.True(Current.Visible);
         F<TD.SandBar.ToolBar>("toolBarTasks").Items[1].PerformClick();
@@ -217,7 +219,7 @@ public class MainWindowTests : IDisposable
         Click("menuButtonItemGerman");
         Assert.Equal("Strings_de", UIResources.ResourceBase);
         Assert.Equal(UIResources.GetString("MenuButtonItemHelp"), F<MenuBarItem>("menuBarItemHelp").Text);
-        Assert.Equal(UIResources.GetString("SetupPaneName"), Tree[2].Text);
+        Assert.Equal(UIResources.GetString("SetupPaneName"), Tree[3].Text);
         Assert.Equal(UIResources.GetString("FormMainConnected"), Status);
         Assert.False(F<MenuButtonItem>("menuButtonItemGerman").Enabled);
         string german = F<MenuBarItem>("menuBarItemHelp").Text;
@@ -241,6 +243,31 @@ public class MainWindowTests : IDisposable
         Call("FormMain_KeyDown", mForm, new KeyEventArgs(Keys.Control | Keys.T));
         Call("FormMain_KeyUp", mForm, new KeyEventArgs(Keys.T));
         WaitUntil(() => history.Rows.Count == 3);
+    }
+
+    [Fact]
+    public void ProcessMonitorTurnsTheTriggerKeysOffAndListsEachReadOnce()
+    {
+        Open();
+        Connect();
+        DataGridView history = Find<DataGridView>("dataGridResultHistory");
+        Button startStop = Find<Button>("buttonStartStopProcessMonitor");
+        Control pane = startStop;
+        while (!(pane is ProcessMonitorPane)) pane = pane.Parent;
+        Call("SetCurrentPane", pane, false);
+        startStop.PerformClick();
+        WaitUntil(() => F<bool>("mProcessMonitorOn"));
+        Call("FormMain_KeyDown", mForm, new KeyEventArgs(Keys.Control | Keys.T));
+        Call("FormMain_KeyUp", mForm, new KeyEventArgs(Keys.T));
+        for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(20); }
+        Assert.Equal(0, history.Rows.Count);
+        WaitUntil(() => startStop.Enabled);
+        startStop.PerformClick();
+        WaitUntil(() => !F<bool>("mProcessMonitorOn"));
+        Click("buttonItemTrigger");
+        WaitUntil(() => history.Rows.Count == 1);
+        for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(20); }
+        Assert.Equal(1, history.Rows.Count);
     }
 
     [Fact]

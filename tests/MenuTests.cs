@@ -13,7 +13,6 @@ using Cognex.GalnoRia.DataMan.UI.Dialogs;
 using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.UIBase;
-using Cognex.GalnoRia.DataMan.Utils;
 using ReaderStub::ReaderStandIn;
 using TD.SandBar;
 using Xunit;
@@ -74,6 +73,7 @@ public class MenuTests : IDisposable
     void Click(string item) { F<ToolStripItem>(item).PerformClick(); }
     string Value(string path) { return mManager.SetupContainer.MainSetup.ContentDataObjects[path].ValueString; }
     string File(string name) { return Path.Combine(mFolder, name); }
+    static string DataFolder { get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), UIResources.GetString("ApplicationDataFolder")); } }
 
     static void WaitUntil(Func<bool> condition)
     {
@@ -288,7 +288,7 @@ public class MenuTests : IDisposable
     [Fact]
     public void GetAndSaveAnImage()
     {
-        string folder = CompanySpecificResources.ApplicationDataFolder;
+        string folder = DataFolder;
         Click("menuButtonItemTriggerOn");
         WaitUntil(() => Find<DataGridView>("dataGridResultHistory").Rows.Count == 1);
         string[] before = Directory.GetFiles(folder, "Snapshot_*.bmp");
@@ -301,7 +301,7 @@ public class MenuTests : IDisposable
     [Fact]
     public void SaveDeviceInfoAndShowSystemInfo()
     {
-        string info = Path.Combine(CompanySpecificResources.ApplicationDataFolder, "DeviceInfo.txt");
+        string info = Path.Combine(DataFolder, "DeviceInfo.txt");
         System.IO.File.Delete(info);
         Click("menuButtonItemSaveDeviceInfo");
         WaitUntil(() => System.IO.File.Exists(info) && System.IO.File.ReadAllText(info).Contains("/Info/Serial number = 10A4F2C7"));

@@ -60,8 +60,10 @@ namespace ReaderStandIn
             }
             int id = ++mReads, s = SymbologyInView();
             string code = s < 0 ? mSetups.MainSetup.ContentDataObjects["/Communication/Protocols/raw/Error code"].ValueString : Symbologies[s, 0] + " " + id;
-            string result = "<result id=\"" + id + "\" status=\"" + (s < 0 ? "failure" : "success") + "\" time=\"" + DateTime.Now.ToString("o")
+            mLastImage = ReaderConnection.Bytes(Snapshot(code, id));
+            string result = "<result id=\"" + id + "\" imageSlot=\"" + StoreImage(mLastImage, s >= 0) + "\" status=\"" + (s < 0 ? "failure" : "success") + "\" time=\"" + DateTime.Now.ToString("o")
                 + "\" symbology=\"" + (s < 0 ? "" : Symbologies[s, 0]) + "\"";
+            CountRead(s >= 0); // the process monitor's statistics: Reader.Monitor.cs
             if (s >= 0 && Flag(Symbologies[s, 2] + "/Data Validation/Pattern match"))
             {
                 string pattern = mSetups.MainSetup.ContentDataObjects[Symbologies[s, 2] + "/Data Validation/Match pattern"].ValueString;
@@ -73,7 +75,6 @@ namespace ReaderStandIn
             {
                 result += ">";
             }
-            mLastImage = ReaderConnection.Bytes(Snapshot(code, id));
             Broadcast("result", "", ReaderConnection.Bytes(result + "<code>" + SecurityElement.Escape(code) + "</code></result>"), null);
             if (Flag("/Communication/Transfer and display images") && Flag("/Communication/Active image transfer"))
             {

@@ -374,7 +374,7 @@ public class MenuTests : IDisposable
     [Fact]
     public void CutCopyAndPasteInAPanesTextField()
     {
-        F<TreeView>("treeViewBasic").SelectedNode = F<TreeView>("treeViewBasic").Nodes[2];
+        F<TreeView>("treeViewBasic").SelectedNode = F<TreeView>("treeViewBasic").Nodes.Cast<TreeNode>().Single(n => n.Text == UIResources.GetString("SetupPaneName"));
         TextBox box = Find<TextBox>("textBoxLeft");
         string text = box.Text;
         box.Focus();

@@ -44,6 +44,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Dialogs
         public void SetText()
         {
             Text = UIResources.GetString("MenuButtonItemPrintConfigurationCode");
+            buttonPrint.Text = UIResources.GetString("PrintConfigurationCodeDialogPrint");
         }
 
         private void buttonPrint_Click(object sender, EventArgs e)

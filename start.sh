@@ -5,6 +5,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+# Mono's file dialogs open in ~/Desktop and refuse to work where it is missing.
+mkdir -p "$HOME/Desktop"
 dotnet build src/SetupTool.csproj -nologo -v q
 dotnet build stubs/Reader/Reader.csproj -nologo -v q
 mono stubs/Reader/bin/Debug/net48/Reader.exe &

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Cognex.GalnoRia.DataMan.DataObjects;
 using Cognex.GalnoRia.DataMan.DataObjects.Parameters;
 using Cognex.GalnoRia.DataMan.UI.Panes;
-using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.UIBase;
 using ReaderStub::ReaderStandIn;
 using Xunit;
@@ -166,26 +165,5 @@ public class ConnectionTests
         string error = Run(m.GetConnectWorker("localhost", port));
         Assert.False(string.IsNullOrEmpty(error));
         Assert.False(m.Connected);
-    }
-
-    [Fact]
-    public void VericodeLicenceIsNotValidAndAKeyIsRefused()
-    {
-        ReaderDevice reader = StartReader(null);
-        DynamicGuiManager m = Connect(reader, new WindowsFormsSynchronizationContext());
-        BooleanParameter valid = (BooleanParameter)m.SetupContainer.MainSetup.ContentDataObjects["/Vericode/Is License Valid"];
-        using (Form dialog = (Form)Activator.CreateInstance(typeof(ManagerBase).Assembly.GetType("Cognex.GalnoRia.DataMan.UI.Panes.VericodeLicenseDialog"), m))
-        {
-            dialog.Show();
-            Assert.Equal(UIResources.GetString("lblVericodeNotEnabled") ?? "", Find<Label>(dialog, "labelLicenseIsValid").Text);
-            Assert.Equal("10A4F2C7", Find<TextBox>(dialog, "textBoxSysId").Text);
-            Find<TextBox>(dialog, "textBoxLicenseKey").Text = "0123-4567-89AB";
-            Find<Button>(dialog, "buttonTryLicense").PerformClick();
-            WaitUntil(() => Find<Button>(dialog, "buttonTryLicense").Enabled);
-        }
-        Assert.NotNull(Run(m.SetVericodeLicenseWorker("0123-4567-89AB")));
-        Assert.False(valid.Value);
-        Assert.Equal("false", reader.GetValue(0, "/Vericode/Is License Valid"));
-        reader.Stop();
     }
 }

@@ -333,9 +333,10 @@ public class MenuTests : IDisposable
     [Fact]
     public void VericodeLicenceShownNotValidAndAKeyRefused()
     {
-        string label = null, key = null;
+        string label = null, key = null, id = null;
         When(f => f.GetType().Name == "VericodeLicenseDialog", d =>
         {
+            id = d.Controls.Find("textBoxSysId", true)[0].Text;
             TextBox box = (TextBox)d.Controls.Find("textBoxLicenseKey", true)[0];
             Button button = (Button)d.Controls.Find("buttonTryLicense", true)[0];
             box.Text = "1234-5678";
@@ -348,6 +349,8 @@ public class MenuTests : IDisposable
         Click("menuButtonItemVericodeLicense");
         Assert.Equal(UIResources.GetString("lblVericodeNotEnabled"), label);
         Assert.Equal("", key);
+        Assert.Equal("10A4F2C7", id);
+        Assert.Equal("false", mReader.GetValue(0, "/Vericode/Is License Valid"));
     }
 
     [Fact]

@@ -7,16 +7,12 @@ using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Xunit;
+using static TestReader;
 
 public class Code128DialogTests
 {
     const string Min = "/1D Barcode/Decoder/Code 128/Code size min";
     const string Enabled = "/1D Barcode/Decoder/Code 128/Enabled";
-
-    static T Find<T>(Control c, string name) where T : Control
-    {
-        return (T)c.Controls.Find(name, true)[0];
-    }
 
     static ManagerBase Manager()
     {

@@ -11,60 +11,18 @@ using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UIBase;
 using ReaderStub::ReaderStandIn;
 using Xunit;
+using static TestReader;
 
 public class ConnectionTests
 {
     const string Min = "/1D Barcode/Decoder/Code 128/Code size min";
     const string Licenses = "/Info/Software/Enabled licenses";
 
-    static ReaderDevice StartReader(string powerOnFile, string deviceId = "14")
-    {
-        ReaderDevice reader = new ReaderDevice();
-        reader.DeviceId = deviceId;
-        reader.PowerOnFile = powerOnFile ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-        reader.Start(0);
-        return reader;
-    }
-
-    static DynamicGuiManager Connect(ReaderDevice reader, SynchronizationContext ui)
-    {
-        SynchronizationContext.SetSynchronizationContext(ui);
-        DynamicGuiManager m = new DynamicGuiManager();
-        Assert.Null(Run(m.GetConnectWorker("localhost", reader.Port)));
-        Assert.True(m.Connected);
-        return m;
-    }
-
-    /// <summary>Runs a worker to its end; gives its failure message, null when it completed.</summary>
-    static string Run(ManagerBase.WorkerThreadBase worker)
-    {
-        string error = null;
-        worker.Failed += delegate(object sender, TaskMessageArgs e) { error = e.Message; };
-        worker.StartWorker();
-        worker.WaitForFinish();
-        return error;
-    }
-
-    static void WaitUntil(Func<bool> condition)
-    {
-        for (int i = 0; i < 250 && !condition(); i++)
-        {
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
-        Assert.True(condition());
-    }
-
-    static T Find<T>(Control c, string name) where T : Control
-    {
-        return (T)c.Controls.Find(name, true)[0];
-    }
-
     [Fact]
     public void ConnectsReadsEverySetupFollowsTheReaderAndSeesItGo()
     {
-        ReaderDevice reader = StartReader(null, "19");
-        DynamicGuiManager m = Connect(reader, null);
+        ReaderDevice reader = StartReader(new ReaderDevice { DeviceId = "19" });
+        DynamicGuiManager m = Connect(reader, false);
         Assert.Equal(4, new System.Collections.Generic.List<SetupTree>(m.SetupContainer.AllSetups).Count);
         foreach (SetupTree s in m.SetupContainer.AllSetups)
         {
@@ -88,8 +46,8 @@ public class ConnectionTests
     [Fact]
     public void ChangeInDialogReachesTheReader()
     {
-        ReaderDevice reader = StartReader(null);
-        DynamicGuiManager m = Connect(reader, null);
+        ReaderDevice reader = StartReader();
+        DynamicGuiManager m = Connect(reader, false);
         using (Form host = new Form())
         {
             Code128Dialog dialog = new Code128Dialog();
@@ -108,16 +66,16 @@ public class ConnectionTests
     public void ApplyKeepsValuesOverARestartAndDefaultRestoresThem()
     {
         string powerOn = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-        ReaderDevice reader = StartReader(powerOn);
-        DynamicGuiManager m = Connect(reader, null);
+        ReaderDevice reader = StartReader(new ReaderDevice { PowerOnFile = powerOn });
+        DynamicGuiManager m = Connect(reader, false);
         ((IntegerParameter)m.SetupContainer.MainSetup.ContentDataObjects[Min]).Value = 7;
         Assert.True(m.AnyParameterChanges);
         Assert.Null(Run(m.GetApplyWorker()));
         Assert.False(m.AnyParameterChanges);
         reader.Stop();
 
-        reader = StartReader(powerOn);
-        m = Connect(reader, null);
+        reader = StartReader(new ReaderDevice { PowerOnFile = powerOn });
+        m = Connect(reader, false);
         IntegerParameter min = (IntegerParameter)m.SetupContainer.MainSetup.ContentDataObjects[Min];
         Assert.Equal(7, min.Value);
         Assert.Null(Run(m.GetDefaultWorker("")));
@@ -130,8 +88,8 @@ public class ConnectionTests
     [Fact]
     public void ConfigurationFileRestoresTheValuesItHolds()
     {
-        ReaderDevice reader = StartReader(null);
-        DynamicGuiManager m = Connect(reader, null);
+        ReaderDevice reader = StartReader();
+        DynamicGuiManager m = Connect(reader, false);
         IntegerParameter min = (IntegerParameter)m.SetupContainer.MainSetup.ContentDataObjects[Min];
         TextParameter info = (TextParameter)m.SetupContainer.MainSetup.ContentDataObjects["/Decoder/Learned info"];
         IntegerParameter gain = (IntegerParameter)m.SetupContainer.GetSetup(2).ContentDataObjects["/Camera/IT5k Gain"];

@@ -7,6 +7,7 @@ using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UIBase;
 using ReaderStub::ReaderStandIn;
 using Xunit;
+using static TestReader;
 
 public class FormattingTests
 {
@@ -15,13 +16,11 @@ public class FormattingTests
     /// <summary>A reader stand-in on a free port and a manager connected to it.</summary>
     class Connected : IDisposable
     {
-        public ReaderDevice Reader = new ReaderDevice();
+        public ReaderDevice Reader = StartReader();
         public DynamicGuiManager Manager = new DynamicGuiManager();
 
         public Connected()
         {
-            Reader.PowerOnFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            Reader.Start(0);
             ManagerBase.WorkerThreadBase worker = Manager.GetConnectWorker("localhost", Reader.Port);
             worker.StartWorker();
             worker.WaitForFinish();
@@ -40,11 +39,6 @@ public class FormattingTests
             Manager.Disconnect();
             Reader.Stop();
         }
-    }
-
-    static T Find<T>(Control c, string name) where T : Control
-    {
-        return (T)c.Controls.Find(name, true)[0];
     }
 
     /// <summary>

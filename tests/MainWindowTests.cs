@@ -14,6 +14,7 @@ using Cognex.GalnoRia.DataMan.Utils;
 using ReaderStub::ReaderStandIn;
 using TD.SandBar;
 using Xunit;
+using static TestReader;
 
 /// <summary>The main window as Main builds it, with the reader stand-in in-process.</summary>
 public class MainWindowTests : IDisposable
@@ -24,8 +25,7 @@ public class MainWindowTests : IDisposable
 
     FormMain Open(string devKey = "G", bool allPanes = false, bool showConnect = false)
     {
-        mReader.PowerOnFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-        mReader.Start(0);
+        StartReader(mReader);
         SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         mManager = new DynamicGuiManager();
         mForm = new FormMain(mManager, devKey, allPanes, showConnect, -1, -1);
@@ -53,16 +53,6 @@ public class MainWindowTests : IDisposable
     string Status { get { return F<StatusBarPanel>("statusBarPanelStatus").Text; } }
     PaneBase Current { get { return F<PaneBase>("currentPane"); } }
     TreeNodeCollection Tree { get { return F<TreeView>("treeViewBasic").Nodes; } }
-
-    static void WaitUntil(Func<bool> condition)
-    {
-        for (int i = 0; i < 250 && !condition(); i++)
-        {
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
-        Assert.True(condition());
-    }
 
     void Connect()
     {

@@ -16,6 +16,7 @@ using Cognex.GalnoRia.DataMan.UIBase;
 using ReaderStub::ReaderStandIn;
 using TD.SandBar;
 using Xunit;
+using static TestReader;
 
 /// <summary>
 /// The File, System, Edit and developer menus of the main window, connected to the reader
@@ -34,7 +35,7 @@ public class MenuTests : IDisposable
     {
         Directory.CreateDirectory(mFolder);
         mReader.PowerOnFile = Path.Combine(mFolder, "power-on.xml");
-        mReader.Start(0);
+        StartReader(mReader);
         SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         mManager = new DynamicGuiManager();
         mForm = new FormMain(mManager, "G", false, false, -1, -1);
@@ -74,16 +75,6 @@ public class MenuTests : IDisposable
     string Value(string path) { return mManager.SetupContainer.MainSetup.ContentDataObjects[path].ValueString; }
     string File(string name) { return Path.Combine(mFolder, name); }
     static string DataFolder { get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), UIResources.GetString("ApplicationDataFolder")); } }
-
-    static void WaitUntil(Func<bool> condition)
-    {
-        for (int i = 0; i < 400 && !condition(); i++)
-        {
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
-        Assert.True(condition());
-    }
 
     /// <summary>Runs act from the message loop on the next shown form that matches.</summary>
     static void When(Func<Form, bool> match, Action<Form> act)

@@ -11,6 +11,7 @@ using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.UIBase;
 using ReaderStub::ReaderStandIn;
 using Xunit;
+using static TestReader;
 
 /// <summary>
 /// The process monitor pane bound to a manager connected to the reader stand-in.
@@ -24,8 +25,7 @@ public class ProcessMonitorTests : IDisposable
 
     public ProcessMonitorTests()
     {
-        mReader.PowerOnFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-        mReader.Start(0);
+        StartReader(mReader);
         mHost.Controls.Add(mPane);
         mHost.Show();
         SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
@@ -44,26 +44,6 @@ public class ProcessMonitorTests : IDisposable
     void Connect()
     {
         Assert.Null(Run(mManager.GetConnectWorker("localhost", mReader.Port)));
-    }
-
-    /// <summary>Runs a worker to its end; gives its failure message, null when it completed.</summary>
-    static string Run(ManagerBase.WorkerThreadBase worker)
-    {
-        string error = null;
-        worker.Failed += delegate(object sender, TaskMessageArgs e) { error = e.Message; };
-        worker.StartWorker();
-        worker.WaitForFinish();
-        return error;
-    }
-
-    static void WaitUntil(Func<bool> condition)
-    {
-        for (int i = 0; i < 250 && !condition(); i++)
-        {
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
-        Assert.True(condition());
     }
 
     T Find<T>(string name) where T : Control

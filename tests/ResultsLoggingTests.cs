@@ -12,6 +12,7 @@ using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UIBase;
 using ReaderStub::ReaderStandIn;
 using Xunit;
+using static TestReader;
 
 /// <summary>
 /// The results logging dialog bound to a manager connected to the reader stand-in: what it writes
@@ -34,10 +35,8 @@ public class ResultsLoggingTests : IDisposable
         Directory.CreateDirectory(mFolder);
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", mFolder);
         mReader.PowerOnFile = Path.Combine(mFolder, "power-on.xml");
-        mReader.Start(0);
-        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-        mManager = new DynamicGuiManager();
-        Assert.Null(Run(mManager.GetConnectWorker("localhost", mReader.Port)));
+        StartReader(mReader);
+        mManager = Connect(mReader);
         mDialog = new ResultsLoggingDialog();
         mHost.Controls.Add(mDialog);
         mHost.Show();
@@ -52,25 +51,6 @@ public class ResultsLoggingTests : IDisposable
         SynchronizationContext.SetSynchronizationContext(null);
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", mConfig);
         Directory.Delete(mFolder, true);
-    }
-
-    static string Run(ManagerBase.WorkerThreadBase worker)
-    {
-        string error = null;
-        worker.Failed += delegate(object sender, TaskMessageArgs e) { error = e.Message; };
-        worker.StartWorker();
-        worker.WaitForFinish();
-        return error;
-    }
-
-    static void WaitUntil(Func<bool> condition)
-    {
-        for (int i = 0; i < 250 && !condition(); i++)
-        {
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
-        Assert.True(condition());
     }
 
     T Find<T>(string name) where T : Control

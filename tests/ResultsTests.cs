@@ -11,6 +11,7 @@ using Cognex.GalnoRia.DataMan.UIBase;
 using Cognex.GalnoRia.DataMan.UIBase.Controls;
 using ReaderStub::ReaderStandIn;
 using Xunit;
+using static TestReader;
 
 public class ResultsTests : IDisposable
 {
@@ -28,13 +29,8 @@ public class ResultsTests : IDisposable
     /// </summary>
     public ResultsTests()
     {
-        reader.PowerOnFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-        reader.Start(0);
-        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-        m = new DynamicGuiManager();
-        ManagerBase.WorkerThreadBase connect = m.GetConnectWorker("localhost", reader.Port);
-        connect.StartWorker();
-        connect.WaitForFinish();
+        StartReader(reader);
+        m = Connect(reader);
         host.Size = new Size(800, 700);
         pane.Dock = DockStyle.Fill;
         ra.Dock = DockStyle.Right;
@@ -52,21 +48,6 @@ public class ResultsTests : IDisposable
         host.Dispose();
         m.Disconnect();
         reader.Stop();
-    }
-
-    static T Find<T>(Control c, string name) where T : Control
-    {
-        return (T)c.Controls.Find(name, true)[0];
-    }
-
-    static void WaitUntil(Func<bool> condition)
-    {
-        for (int i = 0; i < 250 && !condition(); i++)
-        {
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
-        Assert.True(condition());
     }
 
     void Trigger(int rows)

@@ -9,6 +9,7 @@ using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.UIBase;
 using Xunit;
+using static TestReader;
 
 /// <summary>
 /// Each setting dialog bound, as its host pane binds it, to a manager whose setups come from the
@@ -50,19 +51,6 @@ public class SettingDialogTests
         dialog.Manager = m;
         host.Show();
         return host;
-    }
-
-    static T Find<T>(Control c, string name) where T : Control
-    {
-        return (T)c.Controls.Find(name, true)[0];
-    }
-
-    /// <summary>
-    /// Raises a control's event as the user's key, mouse or focus change would (e.g. "KeyUp").
-    /// </summary>
-    static void Raise(Control c, string name, EventArgs e)
-    {
-        c.GetType().GetMethod("On" + name, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { e.GetType() }, null).Invoke(c, new object[] { e });
     }
 
     static string Text(string key)

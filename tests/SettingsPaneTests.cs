@@ -11,6 +11,7 @@ using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UIBase;
 using ReaderStub::ReaderStandIn;
 using Xunit;
+using static TestReader;
 
 /// <summary>
 /// The communication and system settings panes and the dialogs they host, bound to a manager
@@ -26,27 +27,14 @@ public class SettingsPaneTests : IDisposable
 
     public SettingsPaneTests()
     {
-        mReader.PowerOnFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-        mReader.Start(0);
-        SynchronizationContext.SetSynchronizationContext(null);
-        DynamicGuiManager m = new DynamicGuiManager();
-        Assert.Null(Run(m.GetConnectWorker("localhost", mReader.Port)));
-        mManager = m;
+        StartReader(mReader);
+        mManager = Connect(mReader, false);
     }
 
     public void Dispose()
     {
         mHost.Dispose();
         mReader.Stop();
-    }
-
-    static string Run(ManagerBase.WorkerThreadBase worker)
-    {
-        string error = null;
-        worker.Failed += delegate(object sender, TaskMessageArgs e) { error = e.Message; };
-        worker.StartWorker();
-        worker.WaitForFinish();
-        return error;
     }
 
     /// <summary>
@@ -64,16 +52,6 @@ public class SettingsPaneTests : IDisposable
     static T Dialog<T>(PaneBase pane) where T : PaneDialogBase
     {
         return pane.Dialogs.Values.OfType<T>().Single();
-    }
-
-    static T Find<T>(Control c, string name) where T : Control
-    {
-        return (T)c.Controls.Find(name, true)[0];
-    }
-
-    static void Raise(Control c, string name, EventArgs e)
-    {
-        c.GetType().GetMethod("On" + name, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { e.GetType() }, null).Invoke(c, new object[] { e });
     }
 
     void Type(Control box, string text)

@@ -11,6 +11,7 @@ using Cognex.GalnoRia.DataMan.UI.Resources;
 using Cognex.GalnoRia.DataMan.UIBase;
 using ReaderStub::ReaderStandIn;
 using Xunit;
+using static TestReader;
 
 /// <summary>
 /// The Setup pane bound to a manager connected to the reader stand-in, as the main window binds it.
@@ -24,7 +25,6 @@ public class SetupPaneTests
     static ReaderDevice StartReader(Action<XmlDocument> edit = null)
     {
         ReaderDevice reader = new ReaderDevice();
-        reader.PowerOnFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
         if (edit != null)
         {
             XmlDocument doc = new XmlDocument();
@@ -33,8 +33,7 @@ public class SetupPaneTests
             reader.Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             doc.Save(Path.Combine(reader.Folder, "reader.xml"));
         }
-        reader.Start(0);
-        return reader;
+        return TestReader.StartReader(reader);
     }
 
     /// <summary>A reader with the main setup only, whose camera window has other limits than its ROI.</summary>
@@ -50,12 +49,7 @@ public class SetupPaneTests
 
     static Form Host(ReaderDevice reader, out SetupSettingsPane pane)
     {
-        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-        DynamicGuiManager m = new DynamicGuiManager();
-        ManagerBase.WorkerThreadBase connect = m.GetConnectWorker("localhost", reader.Port);
-        connect.StartWorker();
-        connect.WaitForFinish();
-        Assert.True(m.Connected);
+        DynamicGuiManager m = Connect(reader);
         Form host = new Form();
         host.Size = new System.Drawing.Size(600, 1400);
         pane = new SetupSettingsPane();
@@ -72,32 +66,11 @@ public class SetupPaneTests
         throw new InvalidOperationException(typeof(T).Name);
     }
 
-    static T Find<T>(Control c, string name) where T : Control
-    {
-        return (T)c.Controls.Find(name, true)[0];
-    }
-
-    static void WaitUntil(Func<bool> condition)
-    {
-        for (int i = 0; i < 250 && !condition(); i++)
-        {
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
-        Assert.True(condition());
-    }
-
-    /// <summary>Raises a control's event as Windows Forms does, through its On... method.</summary>
-    static void Raise(Control c, string on, EventArgs e)
-    {
-        typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
-    }
-
     static void Drag(PictureBox picture, int x0, int y0, int x1, int y1)
     {
-        Raise(picture, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x0, y0, 0));
-        Raise(picture, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x1, y1, 0));
-        Raise(picture, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+        Raise(picture, "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, x0, y0, 0));
+        Raise(picture, "MouseMove", new MouseEventArgs(MouseButtons.Left, 0, x1, y1, 0));
+        Raise(picture, "MouseUp", new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
     }
 
     [Fact]
@@ -120,9 +93,9 @@ public class SetupPaneTests
             Assert.Equal(8, gain.Value);
             Assert.Equal(6, exposure.Value);
             gain.Value = 11;
-            Raise(gain, "OnKeyUp", new KeyEventArgs(Keys.Right));
+            Raise(gain, "KeyUp", new KeyEventArgs(Keys.Right));
             exposure.Value = 2;
-            Raise(exposure, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Raise(exposure, "MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Find<RadioButton>(Find<Control>(dialog, "cameraControlContainerMainSetup"), "radioButtonManual").Checked = true;
             WaitUntil(() => reader.GetValue(1, Gain) == "11" && reader.GetValue(3, Exposure) == "2" && reader.GetValue(0, "/Camera/Auto regulation") == "false");
 

@@ -11,6 +11,7 @@ using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UIBase;
 using ReaderStub::ReaderStandIn;
 using Xunit;
+using static TestReader;
 
 /// <summary>
 /// The Symbology pane, its settings tabs and its twelve dialogs, bound to a manager connected to
@@ -34,52 +35,10 @@ public class SymbologyTests
         new[] { "checkBoxUSPSOneCode", D + "4 State/USPS OneCode" },
     };
 
-    static ReaderDevice StartReader(string deviceId, string version)
-    {
-        ReaderDevice reader = new ReaderDevice();
-        reader.DeviceId = deviceId;
-        reader.Version = version;
-        reader.PowerOnFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-        reader.Start(0);
-        return reader;
-    }
-
-    static DynamicGuiManager Connect(ReaderDevice reader)
-    {
-        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-        DynamicGuiManager m = new DynamicGuiManager();
-        Assert.Null(Run(m.GetConnectWorker("localhost", reader.Port)));
-        return m;
-    }
-
-    static string Run(ManagerBase.WorkerThreadBase worker)
-    {
-        string error = null;
-        worker.Failed += delegate(object sender, TaskMessageArgs e) { error = e.Message; };
-        worker.StartWorker();
-        worker.WaitForFinish();
-        return error;
-    }
-
     /// <summary>Waits until the values sent so far have reached the reader (answers come in order).</summary>
     static void Sync(ManagerBase m)
     {
         Assert.Null(Run(m.GetGetOneWorker("/Info/DeviceID")));
-    }
-
-    static void WaitUntil(Func<bool> condition)
-    {
-        for (int i = 0; i < 250 && !condition(); i++)
-        {
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
-        Assert.True(condition());
-    }
-
-    static T Find<T>(Control c, string name) where T : Control
-    {
-        return (T)c.Controls.Find(name, true)[0];
     }
 
     static Form Host(SymbologyPane pane, ManagerBase m)
@@ -106,7 +65,7 @@ public class SymbologyTests
     [Fact]
     public void GeneralSettingsEnableAndDisableEachDecoderOnTheReader()
     {
-        ReaderDevice reader = StartReader("14", "1.4.0");
+        ReaderDevice reader = StartReader();
         DynamicGuiManager m = Connect(reader);
         using (Form host = Host(new SymbologyPane(), m))
         {
@@ -134,7 +93,7 @@ public class SymbologyTests
     [Fact]
     public void EachOfTheTwelveDialogsChangesItsSettingsOnTheReader()
     {
-        ReaderDevice reader = StartReader("14", "1.4.0");
+        ReaderDevice reader = StartReader();
         DynamicGuiManager m = Connect(reader);
         SymbologyPane pane = new SymbologyPane();
         using (Form host = Host(pane, m))
@@ -183,7 +142,7 @@ public class SymbologyTests
     [Fact]
     public void MulticodeAndTrainingOnAQualifyingReaderUntrainDeletesTheModel()
     {
-        ReaderDevice reader = StartReader("14", "2.0.0");
+        ReaderDevice reader = StartReader(new ReaderDevice { Version = "2.0.0" });
         DynamicGuiManager m = Connect(reader);
         using (Form host = Host(new SymbologyPane(), m))
         {
@@ -211,7 +170,7 @@ public class SymbologyTests
     [InlineData("19", "2.0.0")]
     public void MulticodeAndTrainingHiddenOnAReaderThatDoesNotQualify(string deviceId, string version)
     {
-        ReaderDevice reader = StartReader(deviceId, version);
+        ReaderDevice reader = StartReader(new ReaderDevice { DeviceId = deviceId, Version = version });
         DynamicGuiManager m = Connect(reader);
         using (Form host = Host(new SymbologyPane(), m))
         {
@@ -223,7 +182,7 @@ public class SymbologyTests
     [Fact]
     public void AlgorithmChoiceStaysOffUntilTheReaderHasItsLicence()
     {
-        ReaderDevice reader = StartReader("14", "1.4.0");
+        ReaderDevice reader = StartReader();
         DynamicGuiManager m = Connect(reader);
         using (Form host = Host(new SymbologyPane(), m))
         {

@@ -16,6 +16,7 @@ using Cognex.GalnoRia.DataMan.UIBase;
 using ReaderStub::ReaderStandIn;
 using TD.SandBar;
 using Xunit;
+using static TestReader;
 
 /// <summary>
 /// The File, System, Edit and developer menus of the main window, connected to the reader
@@ -34,7 +35,7 @@ public class MenuTests : IDisposable
     {
         Directory.CreateDirectory(mFolder);
         mReader.PowerOnFile = Path.Combine(mFolder, "power-on.xml");
-        mReader.Start(0);
+        StartReader(mReader);
         SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         mManager = new DynamicGuiManager();
         mForm = new FormMain(mManager, "G", false, false, -1, -1);
@@ -74,16 +75,6 @@ public class MenuTests : IDisposable
     string Value(string path) { return mManager.SetupContainer.MainSetup.ContentDataObjects[path].ValueString; }
     string File(string name) { return Path.Combine(mFolder, name); }
     static string DataFolder { get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), UIResources.GetString("ApplicationDataFolder")); } }
-
-    static void WaitUntil(Func<bool> condition)
-    {
-        for (int i = 0; i < 400 && !condition(); i++)
-        {
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
-        Assert.True(condition());
-    }
 
     /// <summary>Runs act from the message loop on the next shown form that matches.</summary>
     static void When(Func<Form, bool> match, Action<Form> act)
@@ -333,9 +324,10 @@ public class MenuTests : IDisposable
     [Fact]
     public void VericodeLicenceShownNotValidAndAKeyRefused()
     {
-        string label = null, key = null;
+        string label = null, key = null, id = null;
         When(f => f.GetType().Name == "VericodeLicenseDialog", d =>
         {
+            id = d.Controls.Find("textBoxSysId", true)[0].Text;
             TextBox box = (TextBox)d.Controls.Find("textBoxLicenseKey", true)[0];
             Button button = (Button)d.Controls.Find("buttonTryLicense", true)[0];
             box.Text = "1234-5678";
@@ -348,6 +340,8 @@ public class MenuTests : IDisposable
         Click("menuButtonItemVericodeLicense");
         Assert.Equal(UIResources.GetString("lblVericodeNotEnabled"), label);
         Assert.Equal("", key);
+        Assert.Equal("10A4F2C7", id);
+        Assert.Equal("false", mReader.GetValue(0, "/Vericode/Is License Valid"));
     }
 
     [Fact]

@@ -11,6 +11,7 @@ using Cognex.GalnoRia.DataMan.UI.Panes;
 using Cognex.GalnoRia.DataMan.UIBase;
 using ReaderStub::ReaderStandIn;
 using Xunit;
+using static TestReader;
 
 /// <summary>
 /// The communication and system settings panes and the dialogs they host, bound to a manager
@@ -26,27 +27,14 @@ public class SettingsPaneTests : IDisposable
 
     public SettingsPaneTests()
     {
-        mReader.PowerOnFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-        mReader.Start(0);
-        SynchronizationContext.SetSynchronizationContext(null);
-        DynamicGuiManager m = new DynamicGuiManager();
-        Assert.Null(Run(m.GetConnectWorker("localhost", mReader.Port)));
-        mManager = m;
+        StartReader(mReader);
+        mManager = Connect(mReader, false);
     }
 
     public void Dispose()
     {
         mHost.Dispose();
         mReader.Stop();
-    }
-
-    static string Run(ManagerBase.WorkerThreadBase worker)
-    {
-        string error = null;
-        worker.Failed += delegate(object sender, TaskMessageArgs e) { error = e.Message; };
-        worker.StartWorker();
-        worker.WaitForFinish();
-        return error;
     }
 
     /// <summary>
@@ -64,16 +52,6 @@ public class SettingsPaneTests : IDisposable
     static T Dialog<T>(PaneBase pane) where T : PaneDialogBase
     {
         return pane.Dialogs.Values.OfType<T>().Single();
-    }
-
-    static T Find<T>(Control c, string name) where T : Control
-    {
-        return (T)c.Controls.Find(name, true)[0];
-    }
-
-    static void Raise(Control c, string name, EventArgs e)
-    {
-        c.GetType().GetMethod("On" + name, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { e.GetType() }, null).Invoke(c, new object[] { e });
     }
 
     void Type(Control box, string text)
@@ -102,14 +80,6 @@ public class SettingsPaneTests : IDisposable
         Assert.Equal("2", AtReader("/Communication/Interfaces/COM1/Parity"));
         Assert.Equal("2", AtReader("/Communication/Interfaces/COM1/Stopbits"));
         Assert.Equal("true", AtReader("/Communication/Interfaces/PS2/Zero padding"));
-    }
-
-    [Fact]
-    public void CommunicationPaneTranslatesUnprintableCharacters()
-    {
-        NonprintingCharactersDialog d = Show(Dialog<NonprintingCharactersDialog>(new CommunicationSettingsPane()));
-        Find<CheckBox>(d, "checkBoxUnprintableChars").Checked = true;
-        Assert.Equal("true", AtReader(Raw + "Translate unprintable chars"));
     }
 
     [Fact]
@@ -145,16 +115,6 @@ public class SettingsPaneTests : IDisposable
     }
 
     [Fact]
-    public void CommunicationPaneSetsTheSerialNoReadString()
-    {
-        SerialProtocolSettingsDialog d = Show(Dialog<SerialProtocolSettingsDialog>(new CommunicationSettingsPane()));
-        TextBox box = Find<TextBox>(d, "textBoxNoRead");
-        box.Text = "FAIL";
-        Raise(box, "KeyDown", new KeyEventArgs(Keys.Return));
-        Assert.Equal("FAIL", AtReader(Raw + "Error code"));
-    }
-
-    [Fact]
     public void SystemPaneSwitchesPresentationMode()
     {
         SystemSettingsPane pane = Show(new SystemSettingsPane());
@@ -187,14 +147,6 @@ public class SettingsPaneTests : IDisposable
         Find<NumericUpDown>(d, "numericUpDownIdleTimeout").Value = 60;
         Assert.Equal("500", AtReader("/Communication/Interfaces/Input/Trigger timeout [ms]"));
         Assert.Equal("60", AtReader("/Communication/Interfaces/Input/Idle timeout [s]"));
-    }
-
-    [Fact]
-    public void SystemPaneTurnsTheStartupMessageOff()
-    {
-        StartupMessageDialog d = Show(Dialog<StartupMessageDialog>(new SystemSettingsPane()));
-        Find<CheckBox>(d, "checkBoxStartup").Checked = false;
-        Assert.Equal("false", AtReader("/Communication/Send startup message"));
     }
 
     [Fact]

@@ -83,6 +83,14 @@ public class SettingsPaneTests : IDisposable
     }
 
     [Fact]
+    public void CommunicationPaneTranslatesUnprintableCharacters()
+    {
+        NonprintingCharactersDialog d = Show(Dialog<NonprintingCharactersDialog>(new CommunicationSettingsPane()));
+        Find<CheckBox>(d, "checkBoxUnprintableChars").Checked = true;
+        Assert.Equal("true", AtReader(Raw + "Translate unprintable chars"));
+    }
+
+    [Fact]
     public void BluetoothBuffersOfflineAndRefusesADelayOutOfRange()
     {
         const string Delay = "/Communication/Interfaces/Bluetooth/Inter-message delay";
@@ -112,6 +120,16 @@ public class SettingsPaneTests : IDisposable
         Assert.Equal("true", AtReader(Raw + "Echo commands"));
         Assert.Equal("[", AtReader(Raw + "Protocol header"));
         Assert.Equal("]", AtReader(Raw + "Protocol terminator"));
+    }
+
+    [Fact]
+    public void CommunicationPaneSetsTheSerialNoReadString()
+    {
+        SerialProtocolSettingsDialog d = Show(Dialog<SerialProtocolSettingsDialog>(new CommunicationSettingsPane()));
+        TextBox box = Find<TextBox>(d, "textBoxNoRead");
+        box.Text = "FAIL";
+        Raise(box, "KeyDown", new KeyEventArgs(Keys.Return));
+        Assert.Equal("FAIL", AtReader(Raw + "Error code"));
     }
 
     [Fact]
@@ -147,6 +165,14 @@ public class SettingsPaneTests : IDisposable
         Find<NumericUpDown>(d, "numericUpDownIdleTimeout").Value = 60;
         Assert.Equal("500", AtReader("/Communication/Interfaces/Input/Trigger timeout [ms]"));
         Assert.Equal("60", AtReader("/Communication/Interfaces/Input/Idle timeout [s]"));
+    }
+
+    [Fact]
+    public void SystemPaneTurnsTheStartupMessageOff()
+    {
+        StartupMessageDialog d = Show(Dialog<StartupMessageDialog>(new SystemSettingsPane()));
+        Find<CheckBox>(d, "checkBoxStartup").Checked = false;
+        Assert.Equal("false", AtReader("/Communication/Send startup message"));
     }
 
     [Fact]

@@ -42,4 +42,21 @@ public class StringTableTests
             UIResources.ResourceBase = "Strings_en";
         }
     }
+
+    [Fact]
+    public void UnknownKeyGivesNullAndGermanReplacesEnglish()
+    {
+        Assert.Null(UIResources.GetString("NoSuchKey"));
+        string en = UIResources.GetString("MenuButtonItemFile");
+        try
+        {
+            UIResources.ResourceBase = "Strings_de";
+            Assert.True(UIResources.Exists("Strings_de"));
+            Assert.NotEqual(en, UIResources.GetString("MenuButtonItemFile"));
+        }
+        finally
+        {
+            UIResources.ResourceBase = "Strings_en";
+        }
+    }
 }

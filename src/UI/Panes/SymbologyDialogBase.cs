@@ -8,7 +8,7 @@ using Cognex.GalnoRia.DataMan.Utils;
 namespace Cognex.GalnoRia.DataMan.UI.Panes
 {
     /// <summary>
-    /// A symbology's property page whose controls each show one parameter of the main setup: a
+    /// A property page (a symbology's, the timeouts) whose controls each show one parameter of the main setup: a
     /// check box a Boolean, a numeric box an Integer, a radio button one item of an Enumeration.
     /// Setting Manager binds them: a control whose parameter the reader lacks is hidden, and so is
     /// the group box around it when none of its controls has one; the others follow the value,

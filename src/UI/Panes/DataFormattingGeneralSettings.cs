@@ -14,7 +14,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		private System.Windows.Forms.Label labelFooter;
 		private System.Windows.Forms.TextBox textBoxCodeSeparator;
 		private System.Windows.Forms.Label labelCodeSeparator;
-		private System.ComponentModel.Container components = null;
 
 		public DataFormattingGeneralSettings()
 		{
@@ -30,15 +29,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			labelHeader.Text = UIResources.GetString("lblCmdHeader");
 			labelFooter.Text = UIResources.GetString("lblCmdFooter");
 			labelCodeSeparator.Text = UIResources.GetString("lblCodeSeparator");
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
 		}
 
 		#region Component Designer generated code

@@ -18,7 +18,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		private System.Windows.Forms.Label labelStartPosition;
 		private System.Windows.Forms.TextBox textBoxLength;
 		private System.Windows.Forms.Label labelLength;
-		private System.ComponentModel.Container components = null;
 
 		public DataFormattingSettings()
 		{
@@ -38,15 +37,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			labelTrailingText.Text = UIResources.GetString("lblTrailingText");
 			labelStartPosition.Text = UIResources.GetString("lblMSVStartPosition");
 			labelLength.Text = UIResources.GetString("lblMSVLength");
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
 		}
 
 		#region Component Designer generated code

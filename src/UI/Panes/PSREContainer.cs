@@ -12,7 +12,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		private System.Windows.Forms.CheckBox checkBoxEnabled;
 		private System.Windows.Forms.TextBox textBoxProductString;
 		private System.Windows.Forms.Label labelProductString;
-		private System.ComponentModel.Container components = null;
 
 		public PSREContainer()
 		{
@@ -26,15 +25,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		{
 			checkBoxEnabled.Text = UIResources.GetString("cbPSREEnabled");
 			labelProductString.Text = UIResources.GetString("lblPSREProductString");
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
 		}
 
 		#region Component Designer generated code

@@ -108,8 +108,8 @@ namespace Cognex.GalnoRia.DataMan.UI
         public string CurLanguage { get; set; }
 
         /// <summary>
-        /// Creates the panes once and hands them the manager (again after each connect), then
-        /// rebuilds the task navigation with them.
+        /// On each connect (the reader's setups are known): creates the panes once and hands them
+        /// the manager.
         /// </summary>
         private void InitPanes()
         {
@@ -134,20 +134,14 @@ namespace Cognex.GalnoRia.DataMan.UI
                 pane.SetLanguage();
             }
             advancedPane.Manager = mManager;
-            if (mManager.SetupContainer != null)
-            {
-                raResultsPane.Manager = mManager;
-            }
-            SetupTree main = mManager.SetupContainer == null ? null : mManager.SetupContainer.MainSetup;
-            if (main != null)
-            {
-                freezeImageParameter = main.ContentDataObjects[FreezeImagePath] as BooleanParameter;
-                singleStepParameter = main.ContentDataObjects[SingleStepPath] as BooleanParameter;
-                mLearnedSymbology = main.ContentDataObjects["/Decoder/Learned symbology"] as EnumerationParameter;
-                if (freezeImageParameter != null) freezeImageParameter.ValueChanged += new ParameterValueChangedHandler(freezeImageParameter_ValueChanged);
-                if (singleStepParameter != null) singleStepParameter.ValueChanged += new ParameterValueChangedHandler(singleStepParameter_ValueChanged);
-                if (mLearnedSymbology != null) mLearnedSymbology.ValueChanged += delegate { SetLearnCodeStatus(); };
-            }
+            raResultsPane.Manager = mManager;
+            SetupTree main = mManager.SetupContainer.MainSetup;
+            freezeImageParameter = main.ContentDataObjects[FreezeImagePath] as BooleanParameter;
+            singleStepParameter = main.ContentDataObjects[SingleStepPath] as BooleanParameter;
+            mLearnedSymbology = main.ContentDataObjects["/Decoder/Learned symbology"] as EnumerationParameter;
+            if (freezeImageParameter != null) freezeImageParameter.ValueChanged += new ParameterValueChangedHandler(freezeImageParameter_ValueChanged);
+            if (singleStepParameter != null) singleStepParameter.ValueChanged += new ParameterValueChangedHandler(singleStepParameter_ValueChanged);
+            if (mLearnedSymbology != null) mLearnedSymbology.ValueChanged += delegate { SetLearnCodeStatus(); };
             panesInitialised = true;
         }
 

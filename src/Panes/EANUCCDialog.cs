@@ -5,7 +5,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 	/// <summary>
 	/// EAN.UCC Composite properties: the linear codes that carry a composite component.
 	/// </summary>
-	public class EANUCCDialog : SymbologyDialogBase
+	public class EANUCCDialog : SettingDialogBase
 	{
 		private System.Windows.Forms.GroupBox groupBoxLinearComponent;
 		private System.Windows.Forms.CheckBox checkBoxRSS;

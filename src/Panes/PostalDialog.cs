@@ -5,7 +5,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 	/// <summary>
 	/// Postal properties: whether POSTNET and PLANET send their check character.
 	/// </summary>
-	public class PostalDialog : SymbologyDialogBase
+	public class PostalDialog : SettingDialogBase
 	{
 		private System.Windows.Forms.GroupBox groupBoxPostnet;
 		private System.Windows.Forms.CheckBox checkBoxPostnetTransmitCheckChar;

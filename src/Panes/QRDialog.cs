@@ -5,7 +5,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 	/// <summary>
 	/// QR Code properties: the decoding strategy.
 	/// </summary>
-	public class QRDialog : SymbologyDialogBase
+	public class QRDialog : SettingDialogBase
 	{
 		private System.Windows.Forms.GroupBox groupBoxDecodeStrategy;
 		private System.Windows.Forms.RadioButton radioButtonStandard;

@@ -5,7 +5,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 	/// <summary>
 	/// RSS properties: the code size.
 	/// </summary>
-	public class RSSDialog : SymbologyDialogBase
+	public class RSSDialog : SettingDialogBase
 	{
 		private System.Windows.Forms.GroupBox groupBoxCodeSize;
 		private System.Windows.Forms.CheckBox checkBoxAny;

@@ -5,7 +5,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 	/// <summary>
 	/// 1D barcode symbology settings: which linear codes the reader decodes.
 	/// </summary>
-	public class SymbologySettingsDialog1D : SymbologyDialogBase
+	public class SymbologySettingsDialog1D : SettingDialogBase
 	{
 		private System.Windows.Forms.GroupBox groupBox1DBarcode;
 		private System.Windows.Forms.CheckBox checkBoxCode128;

@@ -8,7 +8,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
     /// it gives a no-read, and how long the reader stays on while idle. A timeout the reader lacks
     /// is hidden, the group when it lacks both; Show and State decide the rest.
     /// </summary>
-    public class TimeoutsDialog : SymbologyDialogBase
+    public class TimeoutsDialog : SettingDialogBase
     {
         private Panel panelBack;
         private GroupBox groupBoxTimeouts;

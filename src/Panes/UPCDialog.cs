@@ -5,7 +5,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 	/// <summary>
 	/// UPC/EAN properties: supplementals and the check character.
 	/// </summary>
-	public class UPCDialog : SymbologyDialogBase
+	public class UPCDialog : SettingDialogBase
 	{
 		private System.Windows.Forms.GroupBox groupBoxUPC;
 		private System.Windows.Forms.CheckBox checkBoxSupplementals;

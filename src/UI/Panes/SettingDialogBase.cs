@@ -14,7 +14,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
     /// the group box around it when none of its controls has one; the others follow the value,
     /// Show (Visible) and State (Enabled) of their parameter and write the user's changes to it.
     /// </summary>
-    public class SymbologyDialogBase : PaneDialogBase
+    public class SettingDialogBase : PaneDialogBase
     {
         private class Binding
         {

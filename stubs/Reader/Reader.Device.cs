@@ -112,8 +112,7 @@ namespace ReaderStandIn
         /// </summary>
         private void DrawImageInView(Graphics g, Size view)
         {
-            BooleanParameter frozen = mSetups.MainSetup.ContentDataObjects[FreezeImage] as BooleanParameter;
-            if (mImage != null && frozen != null && frozen.Value)
+            if (mImage != null && Flag(FreezeImage))
             {
                 using (Image image = Image.FromStream(new MemoryStream(mImage))) g.DrawImage(image, new Rectangle(Point.Empty, view));
             }

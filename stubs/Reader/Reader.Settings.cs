@@ -48,12 +48,11 @@ namespace ReaderStandIn
             mSetups = SetupContainer.Parse(mDescription.OuterXml);
             foreach (XmlElement e in mDescription.SelectNodes("/description/setup/param"))
             {
-                XmlElement element = e;
                 int setup = int.Parse(((XmlElement)e.ParentNode).GetAttribute("id"));
                 ContentParameter p = Parameter(setup, e.GetAttribute("path"));
                 p.ValueChanged += delegate
                 {
-                    element.SetAttribute("value", p.ValueString);
+                    e.SetAttribute("value", p.ValueString);
                     Broadcast("VALUE", setup + " " + p.ParameterPathIdentifier, ReaderConnection.Bytes(p.ValueString), mSetter);
                 };
             }

@@ -15,12 +15,9 @@ namespace AxSHDocVw
             BorderStyle = BorderStyle.None;
         }
 
-        public string LocationURL { get; private set; }
-
         public void Navigate(string URL, ref object Flags, ref object TargetFrameName, ref object PostData, ref object Headers)
         {
             string html = File.ReadAllText(URL);
-            LocationURL = URL;
             html = Regex.Replace(html, @"<(head|script|style)[^>]*>.*?</\1>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
             html = Regex.Replace(html, @"\s+", " ");
             html = Regex.Replace(html, @"<(br|/p|/h\d|/li|/tr)[^>]*>", "\n", RegexOptions.IgnoreCase);

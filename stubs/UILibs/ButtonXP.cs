@@ -6,7 +6,7 @@ namespace PinkieControls
 {
     public class ButtonXP : Button
     {
-        public enum Schemes { Blue, OliveGreen, Silver }
+        public enum Schemes { Blue }
 
         public Schemes Scheme { get; set; }
 

@@ -1,10 +1,11 @@
+// Stands in for the real reader (a device): the licence file the main window uploads
+// (SET /license, body: the file); it accepts none.
 using System;
 
 namespace ReaderStandIn
 {
     public partial class ReaderDevice
     {
-        /// <summary>SET /license: a licence file; the stand-in accepts none.</summary>
         [Command("SET /license")]
         private byte[] SetLicense(Client client, string argument, byte[] body)
         {

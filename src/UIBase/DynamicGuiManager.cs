@@ -77,7 +77,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
                 connection.Start();
                 try
                 {
-                    SetupContainer = SetupContainer.Parse(ReaderConnection.Text(Request("GET /description", null, RequestTimeout)));
+                    SetupContainer = ReadSetups();
                     LoadStatus();
                 }
                 catch

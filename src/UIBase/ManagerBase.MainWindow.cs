@@ -64,7 +64,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 
             protected override void DoWork()
             {
-                SetupContainer setups = SetupContainer.Parse(Encoding.UTF8.GetString(mManager.Request("GET /description", null, 10000)));
+                SetupContainer setups = mManager.ReadSetups();
                 StringBuilder text = new StringBuilder();
                 foreach (ContentParameter p in setups.MainSetup.ContentDataObjects)
                 {
@@ -90,7 +90,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
             protected override void DoWork()
             {
                 ReportProgress(0, 100, 0, SnapshotFile);
-                Snapshot snapshot = Snapshot.Parse(mManager.Request("FILE " + SnapshotFile, null, 10000));
+                Snapshot snapshot = Snapshot.Parse(mManager.Request("FILE " + SnapshotFile, null, RequestTimeout));
                 snapshot.SnapshotImage.Save(Path.Combine(DataFolder(), "Snapshot_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".bmp"), System.Drawing.Imaging.ImageFormat.Bmp);
                 ReportProgress(0, 100, 100, SnapshotFile);
             }
@@ -107,7 +107,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
 
             protected override void DoWork()
             {
-                vsBmpEventArgs e = new vsBmpEventArgs(Image.FromStream(new MemoryStream(mManager.Request("FILE /vs.bmp", null, 10000))));
+                vsBmpEventArgs e = new vsBmpEventArgs(Image.FromStream(new MemoryStream(mManager.Request("FILE /vs.bmp", null, RequestTimeout))));
                 mManager.RaiseOnUiThread(delegate { if (mManager.vsBmpArrived != null) mManager.vsBmpArrived(mManager, e); });
             }
         }

@@ -183,7 +183,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
             Request(SetCommand(p), ReaderConnection.Bytes(p.ValueString), RequestTimeout);
         }
 
-        private SetupContainer ReadSetups()
+        protected SetupContainer ReadSetups()
         {
             return SetupContainer.Parse(ReaderConnection.Text(Request("GET /description", null, RequestTimeout)));
         }

@@ -180,7 +180,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
         /// </summary>
         protected internal void RaiseOnUiThread(Action action)
         {
-            if (mContext == null || Thread.CurrentThread.ManagedThreadId == mThreadId)
+            if (mContext == null || OnUiThread)
             {
                 action();
             }

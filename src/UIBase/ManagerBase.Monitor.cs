@@ -1,4 +1,4 @@
-using System.Text;
+using Cognex.GalnoRia.DataMan.Backend;
 using Cognex.GalnoRia.DataMan.Business.SetupToolBusinessLayer;
 using Cognex.GalnoRia.DataMan.DataObjects;
 
@@ -37,7 +37,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
         /// </summary>
         protected internal void LoadStatus()
         {
-            SetupContainer.StatusContainer = StatusContainer.Parse(Encoding.UTF8.GetString(Request("GET /statistics", null, RequestTimeout)));
+            SetupContainer.StatusContainer = StatusContainer.Parse(ReaderConnection.Text(Request("GET /statistics", null, RequestTimeout)));
         }
 
         private void OnProcessMonitorStateChanged(bool on)
@@ -56,7 +56,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
             {
                 try
                 {
-                    manager.Request("SET /monitor", Encoding.UTF8.GetBytes(on ? "on" : "off"), RequestTimeout);
+                    manager.Request("SET /monitor", ReaderConnection.Bytes(on ? "on" : "off"), RequestTimeout);
                 }
                 catch
                 {

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Text;
+using Cognex.GalnoRia.DataMan.Backend;
 using Cognex.GalnoRia.DataMan.Business.SetupToolBusinessLayer;
 using Cognex.GalnoRia.DataMan.DataObjects;
 
@@ -63,7 +63,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
         [ReaderEvent("result")]
         private void OnResultEvent(string argument, byte[] body)
         {
-            CodeReadEventArgs e = new CodeReadEventArgs(DataManReadResult.Parse(Encoding.UTF8.GetString(body)));
+            CodeReadEventArgs e = new CodeReadEventArgs(DataManReadResult.Parse(ReaderConnection.Text(body)));
             RaiseOnUiThread(delegate { if (CodeReadArrived != null) CodeReadArrived(this, e); });
         }
 

@@ -172,11 +172,6 @@ namespace Cognex.GalnoRia.DataMan.DataObjects
             }
         }
 
-        public int Count
-        {
-            get { return mSetups.Count; }
-        }
-
         internal void Add(SetupTree s)
         {
             mSetups[s.Id] = s;

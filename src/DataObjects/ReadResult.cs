@@ -190,7 +190,7 @@ namespace Cognex.GalnoRia.DataMan.DataObjects
 
         private static DataManReadResult Parse(XmlElement e)
         {
-            Func<string, int, int> n = (name, none) => e.HasAttribute(name) ? int.Parse(e.GetAttribute(name), CultureInfo.InvariantCulture) : none;
+            Func<string, int, int> n = (name, none) => Int(e, name, none);
             Func<string, DataManResultAvailability> s = name => e.HasAttribute(name) ? (DataManResultAvailability)Enum.Parse(typeof(DataManResultAvailability), e.GetAttribute(name)) : DataManResultAvailability.notPresent;
             DataManReadResult r = new DataManReadResult(e.HasAttribute("status") ? s("status") : DataManResultAvailability.success, null,
                 e["code"] == null ? "" : e["code"].InnerText, n("id", 0), n("imageSlot", -1), e.GetAttribute("symbology"),
@@ -209,8 +209,8 @@ namespace Cognex.GalnoRia.DataMan.DataObjects
                 r.ValidationISO = v.GetAttribute("iso");
                 r.ValidationMatchPattern = v.GetAttribute("matchPattern");
                 r.FormatHeader = v.GetAttribute("formatHeader");
-                r.ValidationErrorPosition = v.HasAttribute("errorPosition") ? int.Parse(v.GetAttribute("errorPosition")) : 0;
-                r.ValidationErrorCode = v.HasAttribute("errorCode") ? int.Parse(v.GetAttribute("errorCode")) : 0;
+                r.ValidationErrorPosition = Int(v, "errorPosition", 0);
+                r.ValidationErrorCode = Int(v, "errorCode", 0);
                 r.ValidationErrorString = v.GetAttribute("errorString");
                 ArrayList elements = new ArrayList();
                 foreach (XmlElement d in v.SelectNodes("element")) elements.Add(d.InnerText);
@@ -227,6 +227,11 @@ namespace Cognex.GalnoRia.DataMan.DataObjects
                 r.MulticodeResults.Add(Parse(sub));
             }
             return r;
+        }
+
+        private static int Int(XmlElement e, string name, int none)
+        {
+            return e.HasAttribute(name) ? int.Parse(e.GetAttribute(name), CultureInfo.InvariantCulture) : none;
         }
     }
 }

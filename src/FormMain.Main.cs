@@ -448,10 +448,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 
         private void TriggerF(bool on)
         {
-            if (mManager.Connected)
-            {
-                new ManagerBase.TransmitCommandWorker(mManager, on ? "TRIGGER ON" : "TRIGGER OFF", 2000).StartWorker();
-            }
+            mManager.Trigger(on);
         }
 
         private void buttonItemTrigger_Activate(object sender, EventArgs e)

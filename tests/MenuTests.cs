@@ -240,8 +240,15 @@ public class MenuTests : IDisposable
         string first = Value(Min);
         mReader.SetValue(0, Min, "9");
         WaitUntil(() => Value(Min) == "9");
+        System.Collections.Hashtable panes = F<System.Collections.Hashtable>("panes");
+        DataFormattingPane formatting = (DataFormattingPane)panes[UIResources.GetString("DataFormattingPaneName")];
+        DataValidationPane validation = (DataValidationPane)panes[UIResources.GetString("DataValidationPaneName")];
+        formatting.TabPage = 0;
+        validation.TabPage = 2;
         Click("menuButtonItemDefaultAll");
         WaitUntil(() => Value(Min) == first && mReader.GetValue(0, Min) == first);
+        Assert.Equal(3, formatting.TabPage);
+        Assert.Equal(0, validation.TabPage);
         mManager.AutoTransmitParameterChanges = false;
         mManager.SetupContainer.MainSetup.ContentDataObjects[Min].SetValueString("8", false);
         Click("menuButtonItemGetAll");

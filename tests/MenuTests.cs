@@ -289,7 +289,7 @@ public class MenuTests : IDisposable
         string folder = DataFolder;
         Click("menuButtonItemTriggerOn");
         WaitUntil(() => Find<DataGridView>("dataGridResultHistory").Rows.Count == 1);
-        string[] before = Directory.GetFiles(folder, "Snapshot_*.bmp");
+        string[] before = Directory.Exists(folder) ? Directory.GetFiles(folder, "Snapshot_*.bmp") : new string[0];
         Click("menuButtonItemGetAndSaveImage");
         string saved = Directory.GetFiles(folder, "Snapshot_*.bmp").Except(before).Single();
         Assert.Equal("BM", new string(System.IO.File.ReadAllText(saved).Take(2).ToArray()));

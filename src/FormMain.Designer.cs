@@ -388,6 +388,7 @@ namespace Cognex.GalnoRia.DataMan.UI
             this.buttonItemZoomOut.Activate += new System.EventHandler(this.buttonItemZoomOut_Activate);
             this.buttonItemFitImage.ImageIndex = 5;
             this.buttonItemFitImage.Activate += new System.EventHandler(this.buttonItemFitImage_Activate);
+            this.buttonItemZoomNone.Checked = true;
             this.buttonItemZoomNone.ImageIndex = 6;
             this.buttonItemZoomNone.ToolTipText = "1:1";
             this.buttonItemZoomNone.Activate += new System.EventHandler(this.buttonItemZoomNone_Activate);

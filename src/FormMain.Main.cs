@@ -41,6 +41,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 
         public const string FreezeImagePath = "/Camera/Freeze image";
         public const string SingleStepPath = "/Camera/Single step";
+        public const string SetupEnabledPath = "/Setup control/Enabled";
 
         private ViewMode currentViewMode = ViewMode.CURRENT_VIEW_BASIC;
         private Hashtable AvailableLanguages = new Hashtable();
@@ -142,6 +143,11 @@ namespace Cognex.GalnoRia.DataMan.UI
             if (freezeImageParameter != null) freezeImageParameter.ValueChanged += new ParameterValueChangedHandler(freezeImageParameter_ValueChanged);
             if (singleStepParameter != null) singleStepParameter.ValueChanged += new ParameterValueChangedHandler(singleStepParameter_ValueChanged);
             if (mLearnedSymbology != null) mLearnedSymbology.ValueChanged += delegate { SetLearnCodeStatus(); };
+            foreach (SetupTree setup in mManager.SetupContainer.AllSetups)
+            {
+                ContentParameter enabled = setup.ContentDataObjects[SetupEnabledPath];
+                if (enabled != null) enabled.ValueChanged += delegate { if (ShowEnabledSetup(setup)) TranslateStatusBarPanelSetup(); };
+            }
             panesInitialised = true;
         }
 
@@ -161,10 +167,28 @@ namespace Cognex.GalnoRia.DataMan.UI
         private void connectionPane_Connected(object sender, EventArgs e)
         {
             InitPanes();
-            SetupTree main = mManager.SetupContainer.MainSetup;
-            lastInfoTxt = main.ContentDataObjects["/Info/BaseVersion"] == null ? "0" : main.NameTranslated;
+            foreach (SetupTree setup in mManager.SetupContainer.AllSetups)
+            {
+                ShowEnabledSetup(setup);
+            }
             SetLanguage();
             SetCurrentPane(connectionPane.ShowConnect ? connectionPane : (PaneBase)panesOrdered[0], currentViewMode == ViewMode.CURRENT_VIEW_ADVANCED);
+        }
+
+        /// <summary>
+        /// The status bar's setup field follows the enabled setup (the last one switched on), as
+        /// the results pane's setup buttons do; a reader without setup control has its main setup.
+        /// True when the setup is enabled.
+        /// </summary>
+        private bool ShowEnabledSetup(SetupTree setup)
+        {
+            BooleanParameter enabled = setup.ContentDataObjects[SetupEnabledPath] as BooleanParameter;
+            if (enabled != null ? !enabled.Value : !setup.IsMainSetup)
+            {
+                return false;
+            }
+            lastInfoTxt = mManager.SetupContainer.MainSetup.ContentDataObjects["/Info/BaseVersion"] == null ? setup.Id.ToString() : setup.NameTranslated;
+            return true;
         }
 
         private void connectionPane_Disconnected(object sender, EventArgs e)

@@ -127,6 +127,15 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
+    public void StatusBarSetupFollowsTheEnabledSetup()
+    {
+        Open();
+        Connect();
+        Find<PinkieControls.ButtonXP>("buttonXP3").PerformClick();
+        WaitUntil(() => F<StatusBarPanel>("statusBarPanelSetup").Text == mManager.SetupContainer.AdditionalSetups[2].NameTranslated);
+    }
+
+    [Fact]
     public void RefusedConnectionIsShownAsSuch()
     {
         Open();

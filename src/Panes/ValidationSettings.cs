@@ -957,6 +957,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			if (this.expectedEidParameter != null) 
 			{
 				this.textBoxExpectedDodEid.Visible = true ; 
+				this.textBoxExpectedDodEid.MaxLength = this.expectedEidParameter.Length ; 
 				this.textBoxExpectedDodEid.Text = this.expectedEidParameter.Value ; 
 				this.expectedEidParameter.ValueChanged += new ParameterValueChangedHandler(this.expectedEidParameter_ValueChanged);
 			}
@@ -971,6 +972,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			if (this.expectedPnParameter != null) 
 			{
 				this.textBoxExpectedDodPn.Visible = true ; 
+				this.textBoxExpectedDodPn.MaxLength = this.expectedPnParameter.Length ; 
 				this.textBoxExpectedDodPn.Text = this.expectedPnParameter.Value ; 
 				this.expectedPnParameter.ValueChanged += new ParameterValueChangedHandler(this.expectedPnParameter_ValueChanged);
 			}

@@ -89,7 +89,8 @@ namespace Cognex.GalnoRia.DataMan.UI
         }
 
         /// <summary>
-        /// Keeps the splash above the main window until its time is up, then closes it.
+        /// Keeps the splash above the main window until its time is up, then closes it. A close
+        /// is refused while a message box has the splash disabled: the next tick tries again.
         /// </summary>
         private void timerClose_Tick(object sender, EventArgs e)
         {
@@ -98,9 +99,12 @@ namespace Cognex.GalnoRia.DataMan.UI
                 BringToFront();
                 return;
             }
-            timerClose.Stop();
             Close();
-            mSplash = null;
+            if (IsDisposed)
+            {
+                timerClose.Stop();
+                mSplash = null;
+            }
         }
     }
 }

@@ -43,7 +43,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Dialogs
 
         public void SetText()
         {
-            Text = UIResources.GetString("MenuButtonItemPrintConfigurationCode");
+            Text = UIResources.GetString("MenuButtonItemPrintConfigurationCode").Replace("&", "");
             buttonPrint.Text = UIResources.GetString("PrintConfigurationCodeDialogPrint");
         }
 

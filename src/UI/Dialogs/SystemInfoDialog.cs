@@ -41,7 +41,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Dialogs
 
         public void SetText()
         {
-            Text = UIResources.GetString("MenuButtonItemSystemInfo");
+            Text = UIResources.GetString("MenuButtonItemSystemInfo").Replace("&", "");
         }
     }
 }

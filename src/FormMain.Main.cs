@@ -50,6 +50,7 @@ namespace Cognex.GalnoRia.DataMan.UI
         private Hashtable viewModes = new Hashtable();
         private bool panesInitialised;
         private PaneBase currentPane;
+        private PaneDialogBase currentDialog;
         private ManagerBase mManager;
         private DataManReadResult lastCodeReadResult;
         private string mCodeStringOrig = "";
@@ -123,7 +124,14 @@ namespace Cognex.GalnoRia.DataMan.UI
                     pane.Dock = pane.RecommendedDockStyle;
                     panelMain.Controls.Add(pane);
                     pane.ProgressChanged += new ProgressReportHandler(pane_ProgressChanged);
+                    pane.DialogChosen += new EventHandler(pane_DialogChosen);
                     panesOrdered.Add(pane);
+                    foreach (PaneDialogBase dialog in PaneDialogs(pane))
+                    {
+                        dialog.Visible = false;
+                        dialog.Dock = DockStyle.Fill;
+                        panelMain.Controls.Add(dialog);
+                    }
                 }
                 ResultsPane results = (ResultsPane)panesOrdered[0];
                 results.ImageHistoryChanged += new CodeHandler(FormMain_ImageHistoryChanged);
@@ -132,6 +140,10 @@ namespace Cognex.GalnoRia.DataMan.UI
             foreach (PaneBase pane in panesOrdered)
             {
                 pane.Manager = mManager;
+                foreach (PaneDialogBase dialog in PaneDialogs(pane))
+                {
+                    dialog.Manager = mManager;
+                }
                 pane.SetLanguage();
             }
             advancedPane.Manager = mManager;
@@ -247,6 +259,11 @@ namespace Cognex.GalnoRia.DataMan.UI
         /// </summary>
         private void SetCurrentPane(PaneBase pane, bool advanced)
         {
+            if (currentDialog != null)
+            {
+                currentDialog.Visible = false;
+                currentDialog = null;
+            }
             if (currentPane != null && currentPane != pane)
             {
                 currentPane.Visible = false;
@@ -304,6 +321,58 @@ namespace Cognex.GalnoRia.DataMan.UI
             }
         }
 
+        /// <summary>
+        /// The pane's dialogs that the main window hosts, shows and binds: all but those the pane
+        /// hosts itself.
+        /// </summary>
+        private ArrayList PaneDialogs(PaneBase pane)
+        {
+            ArrayList dialogs = new ArrayList();
+            if (pane.Dialogs != null)
+            {
+                foreach (PaneDialogBase dialog in pane.Dialogs.Values)
+                {
+                    if (!pane.Contains(dialog))
+                    {
+                        dialogs.Add(dialog);
+                    }
+                }
+            }
+            return dialogs;
+        }
+
+        /// <summary>
+        /// Shows one of the current pane's dialogs in the main panel in place of the pane; one
+        /// that the pane hosts itself is shown by the pane. A tree whose pane node stays selected
+        /// loses that selection, so that the node leads back to the pane.
+        /// </summary>
+        private void ShowPaneDialog(PaneDialogBase dialog)
+        {
+            if (dialog != null && PaneDialogs(currentPane).Contains(dialog))
+            {
+                currentPane.Visible = false;
+                currentDialog = dialog;
+                dialog.Visible = true;
+                dialog.BringToFront();
+                foreach (TreeView tree in new TreeView[] { treeViewBasic, treeViewAdvanced })
+                {
+                    if (tree.SelectedNode != null && tree.SelectedNode.Parent == null)
+                    {
+                        tree.SelectedNode = null;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// A pane asks for one of its dialogs (e.g. the symbology chooser): it is shown as its
+        /// node in the advanced tree shows it.
+        /// </summary>
+        private void pane_DialogChosen(object sender, EventArgs e)
+        {
+            ShowPaneDialog(sender as PaneDialogBase);
+        }
+
         private PaneBase PaneOfNode(TreeNode node)
         {
             while (node != null && node.Parent != null)
@@ -326,18 +395,25 @@ namespace Cognex.GalnoRia.DataMan.UI
         private void treeViewBasic_AfterSelect(object sender, TreeViewEventArgs e)
         {
             PaneBase pane = PaneOfNode(e.Node);
-            if (pane != null && (pane != currentPane || advancedPane.Visible))
+            if (pane != null && (pane != currentPane || advancedPane.Visible || currentDialog != null))
             {
                 SetCurrentPane(pane, false);
             }
         }
 
+        /// <summary>
+        /// A pane's node shows the pane, a dialog's node (below it) that pane's dialog.
+        /// </summary>
         private void treeViewAdvanced_AfterSelect(object sender, TreeViewEventArgs e)
         {
             PaneBase pane = PaneOfNode(e.Node);
-            if (pane != null && (pane != currentPane || advancedPane.Visible))
+            if (pane != null && (pane != currentPane || advancedPane.Visible || currentDialog != null))
             {
                 SetCurrentPane(pane, true);
+            }
+            if (pane != null && e.Node.Parent != null)
+            {
+                ShowPaneDialog(pane.Dialogs[e.Node.Text] as PaneDialogBase);
             }
         }
 
@@ -493,6 +569,24 @@ namespace Cognex.GalnoRia.DataMan.UI
             mCodeStringOrig = UIResources.GetString("StatusBarHeadingReadCode") + " " + e.Result.CodeString;
             toolTip1.SetToolTip(statusBar, mCodeStringOrig);
             statusBar_Resize(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// On closing, each pane's dialogs keep their state (e.g. the results logging choices).
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            foreach (PaneBase pane in panesOrdered)
+            {
+                if (pane.Dialogs != null)
+                {
+                    foreach (PaneDialogBase dialog in pane.Dialogs.Values)
+                    {
+                        dialog.SaveFormState();
+                    }
+                }
+            }
         }
 
         /// <summary>

@@ -22,9 +22,13 @@ public class MainWindowTests : IDisposable
     ReaderDevice mReader = new ReaderDevice();
     DynamicGuiManager mManager;
     FormMain mForm;
+    string mFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+    string mConfig = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
 
     FormMain Open(string devKey = "G", bool allPanes = false, bool showConnect = false)
     {
+        // The tool's application data (results logging choices, saved images): a fresh folder.
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Directory.CreateDirectory(mFolder).FullName);
         StartReader(mReader);
         SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         mManager = new DynamicGuiManager();
@@ -44,6 +48,8 @@ public class MainWindowTests : IDisposable
         mReader.Stop();
         UIResources.ResourceBase = "Strings_en";
         UnhandledExceptionHandler.IgnoreExceptions = false;
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", mConfig);
+        if (Directory.Exists(mFolder)) Directory.Delete(mFolder, true);
     }
 
     T F<T>(string field) { return (T)typeof(FormMain).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mForm); }
@@ -159,6 +165,55 @@ public class MainWindowTests : IDisposable
         F<MenuBarItem>("menuBarItemTasks").Items[0].PerformClick();
         Assert.IsType<ConnectionPane>(Current);
         Assert.Contains("Connect", F<AxSHDocVw.AxWebBrowser>("axWebBrowserHelp").Text);
+    }
+
+    [Fact]
+    public void DialogsOpenFromTheAdvancedTreeAndResultsLoggingLogsWhileAnotherPaneIsCurrent()
+    {
+        const string Any = "/1D Barcode/Decoder/Code 128/Any";
+        Open();
+        Connect();
+        Click("menuButtonItemViewToggle");
+        TreeView tree = F<TreeView>("treeViewAdvanced");
+        tree.SelectedNode = tree.Nodes[2].Nodes[3];
+        PaneDialogBase code128 = F<PaneDialogBase>("currentDialog");
+        Assert.True(code128 is Code128Dialog && code128.Visible && !Current.Visible);
+        TestReader.Find<CheckBox>(code128, "checkBoxAny").Checked = true;
+        WaitUntil(() => mReader.GetValue(0, Any) == "true");
+        mReader.SetValue(0, Any, "false");
+        WaitUntil(() => !TestReader.Find<CheckBox>(code128, "checkBoxAny").Checked);
+
+        tree.SelectedNode = tree.Nodes[5].Nodes[3];
+        ResultsLoggingDialog logging = (ResultsLoggingDialog)F<PaneDialogBase>("currentDialog");
+        string good = Directory.CreateDirectory(Path.Combine(mFolder, "good")).FullName;
+        TestReader.Find<TextBox>(logging, "textBoxSaveDecodedImagesPath").Text = good;
+        TestReader.Find<CheckBox>(logging, "checkBoxSaveDecodedImages").Checked = true;
+        tree.SelectedNode = tree.Nodes[1];
+        Assert.True(Current is ResultsPane && !logging.Visible);
+        Click("buttonItemTrigger");
+        WaitUntil(() => Directory.GetFiles(good).Length == 1);
+
+        Click("menuButtonItemExit");
+        ResultsLoggingDialog restarted = new ResultsLoggingDialog();
+        Assert.True(TestReader.Find<CheckBox>(restarted, "checkBoxSaveDecodedImages").Checked);
+        Assert.Equal(good, TestReader.Find<TextBox>(restarted, "textBoxSaveDecodedImagesPath").Text);
+    }
+
+    [Fact]
+    public void SymbologyChooserShowsTheChosenSymbologysDialog()
+    {
+        Open();
+        Connect();
+        F<TreeView>("treeViewBasic").SelectedNode = Tree[2];
+        SymbologyChooser chooser = Find<SymbologyChooser>("symbologyChooser");
+        Assert.Equal(UIResources.GetString("lblSymbologyChooser"), chooser.LabelText);
+        TestReader.Find<ComboBox>(chooser, "comboBoxCode").SelectedIndex = 1;
+        Assert.True(F<PaneDialogBase>("currentDialog") is QRDialog && F<PaneDialogBase>("currentDialog").Visible && !Current.Visible);
+        F<TreeView>("treeViewBasic").SelectedNode = Tree[2];
+        Assert.True(Current is SymbologyPane && Current.Visible && F<PaneDialogBase>("currentDialog") == null);
+        Click("menuButtonItemGerman");
+        Assert.Equal(UIResources.GetString("lblSymbologyChooser"), chooser.LabelText);
+        Assert.NotEqual("Show the settings of:", chooser.LabelText);
     }
 
     [Fact]

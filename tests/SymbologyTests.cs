@@ -142,7 +142,7 @@ public class SymbologyTests
     [Fact]
     public void MulticodeAndTrainingOnAQualifyingReaderUntrainDeletesTheModel()
     {
-        ReaderDevice reader = StartReader(new ReaderDevice { Version = "2.0.0" });
+        ReaderDevice reader = StartReader();
         DynamicGuiManager m = Connect(reader);
         using (Form host = Host(new SymbologyPane(), m))
         {

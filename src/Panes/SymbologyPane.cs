@@ -359,9 +359,25 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             DialogNamesOrdered.Add(tRSSDialog.TitleText);
             DialogNamesOrdered.Add(tEANUCCCompositeDialog.TitleText);
             DialogNamesOrdered.Add(tPostalDialog.TitleText);
- 
+
+            symbologyChooser.LabelText = UIResources.GetString("lblSymbologyChooser");
  		}
         #endregion
+
+        /// <summary>
+        /// The chooser's code (Data Matrix, QR Code, Code 128, UPC) shows that symbology's dialog.
+        /// </summary>
+        private void symbologyChooser_SymbologyChanged(object sender, EventArgs e)
+        {
+            Type[] dialogTypes = { typeof(DataMatrixDialog), typeof(QRDialog), typeof(Code128Dialog), typeof(UPCDialog) };
+            foreach (PaneDialogBase dialog in Dialogs.Values)
+            {
+                if (dialogTypes[(int)symbologyChooser.SelectedCode].IsInstanceOfType(dialog))
+                {
+                    OnDialogChosen(dialog);
+                }
+            }
+        }
 
 		/// <summary>
 		/// Disposes the designer component container, then the base pane. The child controls are
@@ -464,6 +480,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.symbologyChooser.Name = "symbologyChooser";
             this.symbologyChooser.Size = new System.Drawing.Size(456, 136);
             this.symbologyChooser.TabIndex = 2;
+            this.symbologyChooser.SymbologyChanged += new System.EventHandler(this.symbologyChooser_SymbologyChanged);
             // 
             // SymbologyPane
             // 
@@ -537,7 +554,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 int v2 = int.Parse(tDeviceVersion[1].Value);
                 
                 // display Multicode and Training tab-pages
-                if (v1 > 1 || (v1 == 1 && v2 > 3))
+                if (v1 >= 1 && v2 > 3)
                 {
                     // The settings controls are initialized before their tabs become visible. The
                     // Contains checks keep a repeated Init from adding a page twice. Multicode is

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Windows.Forms;
 using Cognex.GalnoRia.DataMan.UIBase;
@@ -42,6 +43,19 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             if (ProgressChanged != null)
             {
                 ProgressChanged(this, e);
+            }
+        }
+
+        /// <summary>
+        /// The pane asks the main window to show one of its dialogs (the sender).
+        /// </summary>
+        public event EventHandler DialogChosen;
+
+        protected void OnDialogChosen(PaneDialogBase dialog)
+        {
+            if (DialogChosen != null)
+            {
+                DialogChosen(dialog, EventArgs.Empty);
             }
         }
     }

@@ -569,6 +569,12 @@ namespace Cognex.GalnoRia.DataMan.UI
             mCodeStringOrig = UIResources.GetString("StatusBarHeadingReadCode") + " " + e.Result.CodeString;
             toolTip1.SetToolTip(statusBar, mCodeStringOrig);
             statusBar_Resize(this, EventArgs.Empty);
+            if (menuButtonItemAutosaveCodesAll.Checked
+                || (menuButtonItemAutosaveCodesGoodRead.Checked && e.Result.GeneralStatus == DataManResultAvailability.success)
+                || (menuButtonItemAutosaveCodesBadRead.Checked && e.Result.GeneralStatus == DataManResultAvailability.failure))
+            {
+                mManager.GetGetAndSaveSnapshotWorker().StartWorker();
+            }
         }
 
         /// <summary>

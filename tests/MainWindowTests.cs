@@ -217,6 +217,32 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
+    public void AutosaveCodesSavesTheImagesOfTheChosenReads()
+    {
+        Open();
+        Connect();
+        string folder = Path.Combine(mFolder, UIResources.GetString("ApplicationDataFolder"));
+        Func<int> saved = () => Directory.Exists(folder) ? Directory.GetFiles(folder, "Snapshot_*.bmp").Length : 0;
+        Click("menuButtonItemAutosaveCodesAll");
+        Click("buttonItemTrigger");
+        Click("buttonItemTrigger");
+        WaitUntil(() => saved() == 2);
+
+        Click("menuButtonItemAutosaveCodesBadRead");
+        DataGridView history = Find<DataGridView>("dataGridResultHistory");
+        Click("buttonItemTrigger");
+        WaitUntil(() => history.Rows.Count == 3);
+        foreach (string path in new[] { "/Decoder/Data Matrix", "/Decoder/QR", "/1D Barcode/Decoder/Code 128/Enabled", "/1D Barcode/Decoder/Code 39/Enabled", "/1D Barcode/Decoder/UPC/EAN/Enabled" })
+        {
+            mReader.SetValue(0, path, "false");
+        }
+        Click("buttonItemTrigger");
+        WaitUntil(() => saved() == 3);
+        for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(20); }
+        Assert.Equal(3, saved());
+    }
+
+    [Fact]
     public void BasicAdvancedAndDeveloperViews()
     {
         Open();

@@ -91,7 +91,7 @@ namespace Cognex.GalnoRia.DataMan.UIBase
             {
                 ReportProgress(0, 100, 0, SnapshotFile);
                 Snapshot snapshot = Snapshot.Parse(mManager.Request("FILE " + SnapshotFile, null, RequestTimeout));
-                snapshot.SnapshotImage.Save(Path.Combine(DataFolder(), "Snapshot_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".bmp"), System.Drawing.Imaging.ImageFormat.Bmp);
+                snapshot.SnapshotImage.Save(Path.Combine(DataFolder(), "Snapshot_" + DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + ".bmp"), System.Drawing.Imaging.ImageFormat.Bmp);
                 ReportProgress(0, 100, 100, SnapshotFile);
             }
         }

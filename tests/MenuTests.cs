@@ -166,7 +166,8 @@ public class MenuTests : IDisposable
         string firmware = Gzip(File("dm.bin.gz"), 300000);
         int progress = 0;
         FileDialog(firmware);
-        When<ProgressDialog>(d => ((ManagerBase.WorkerThreadBase)F<ManagerBase.WorkerThreadBase>("lastFirmwareUpdateWorker")).ProgressChanged += (s, e) => progress = e.Value);
+        // Subscribed as the dialog appears, before its message loop delivers the worker's progress.
+        F<ProgressDialog>("progressDialog").VisibleChanged += (d, a) => F<ManagerBase.WorkerThreadBase>("lastFirmwareUpdateWorker").ProgressChanged += (s, e) => progress = e.Value;
         Click("menuButtonItemFirmwareUpdate");
         Assert.Equal((int)new FileInfo(firmware).Length, progress);
         Assert.Equal(LastRebootReason.FirmwareUpload, F<LastRebootReason>("lastRebootReason"));

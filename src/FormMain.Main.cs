@@ -111,7 +111,7 @@ namespace Cognex.GalnoRia.DataMan.UI
 
         /// <summary>
         /// On each connect (the reader's setups are known): creates the panes once and hands them
-        /// the manager.
+        /// the manager; the status bar's setup field starts at the enabled setup and follows it.
         /// </summary>
         private void InitPanes()
         {
@@ -157,6 +157,7 @@ namespace Cognex.GalnoRia.DataMan.UI
             if (mLearnedSymbology != null) mLearnedSymbology.ValueChanged += delegate { SetLearnCodeStatus(); };
             foreach (SetupTree setup in mManager.SetupContainer.AllSetups)
             {
+                ShowEnabledSetup(setup);
                 ContentParameter enabled = setup.ContentDataObjects[SetupEnabledPath];
                 if (enabled != null) enabled.ValueChanged += delegate { if (ShowEnabledSetup(setup)) TranslateStatusBarPanelSetup(); };
             }
@@ -179,10 +180,6 @@ namespace Cognex.GalnoRia.DataMan.UI
         private void connectionPane_Connected(object sender, EventArgs e)
         {
             InitPanes();
-            foreach (SetupTree setup in mManager.SetupContainer.AllSetups)
-            {
-                ShowEnabledSetup(setup);
-            }
             SetLanguage();
             SetCurrentPane(connectionPane.ShowConnect ? connectionPane : (PaneBase)panesOrdered[0], currentViewMode == ViewMode.CURRENT_VIEW_ADVANCED);
         }

@@ -376,6 +376,11 @@ namespace BribeRel.SetupTool.UI.Panes.Pane_Controls.SymbologyPane
 				learnedInfo1DParameter.ValueChanged -=new ParameterValueChangedHandler(learnedInfo1DParameter_ValueChanged);
 			}
 
+			if (learnedInfoVericodeParameter != null)
+			{
+				learnedInfoVericodeParameter.ValueChanged -=new ParameterValueChangedHandler(learnedInfoVericodeParameter_ValueChanged);
+			}
+
 			if (orientation1DParameter != null)
 			{
 				orientation1DParameter.ValueChanged -=new ParameterValueChangedHandler(orientation1DParameter_ValueChanged);

@@ -78,7 +78,7 @@ namespace Cognex.GalnoRia.DataMan.UI
         uint ShowHelp([In] IntPtr hwnd, [In, MarshalAs(UnmanagedType.BStr)] string pszHelpFile, [In] uint uCommand, [In] uint dwData, [In] mshtml.tagPOINT ptMouse, [In, MarshalAs(UnmanagedType.IDispatch)] object pDispatchObjectHit);
     }
 
-    [ComImport, Guid("3050f6d0-98b5-11cf-bb82-00aa00bdce0b")]
+    [ComImport, Guid("3050f6d0-98b5-11cf-bb82-00aa00bdce0b"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IDocHostUIHandler2 : IDocHostUIHandler
     {
         void GetOverrideKeyPath([In, MarshalAs(UnmanagedType.BStr)] ref string pchKey, [In] uint dw);

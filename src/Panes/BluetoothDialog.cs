@@ -260,8 +260,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             {
                 this.panelMessageDelay.Visible = true;
                 // The slider accepts only values from 1 to 1000. A parameter value outside that
-                // range makes this assignment throw before the labels below are updated.
-                this.trackBarMessageDelay.Value = interMessageDelayParameter.Value;
+                // range is clamped to the slider's limits.
+                this.trackBarMessageDelay.Value = Math.Max(this.trackBarMessageDelay.Minimum, Math.Min(this.trackBarMessageDelay.Maximum, interMessageDelayParameter.Value));
                 this.textBoxMessageDelay.Text = interMessageDelayParameter.Value.ToString();
                 // The labels show the parameter's own Min and Max, which can differ from the
                 // slider's fixed 1 to 1000 range.
@@ -418,7 +418,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         {
             // The parameter's ValueString is shown rather than Value.ToString, so the text follows
             // the parameter's own formatting.
-            this.trackBarMessageDelay.Value = this.interMessageDelayParameter.Value;
+            this.trackBarMessageDelay.Value = Math.Max(this.trackBarMessageDelay.Minimum, Math.Min(this.trackBarMessageDelay.Maximum, this.interMessageDelayParameter.Value));
             this.textBoxMessageDelay.Text = this.interMessageDelayParameter.ValueString;
         }
         private void checkBoxOfflineBuffering_CheckedChanged(object sender, System.EventArgs e)

@@ -1422,8 +1422,11 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
 
 
-                // Visibility rules are refreshed only when auto regulation exists; without it,
-                // shown/enabled state stays as Init left it.
+            }
+
+            if (Visible)
+            {
+                // Visibility rules are refreshed whenever the control is shown.
                 paramToSubscribe_ValueChanged(this,
 
                     new ParameterValueChangedEventArgs(false));

@@ -416,6 +416,10 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 				if(value != null)
 				{
 					// Grab a reference to the incomming ManagerBase
+					if (null != this.mManager)
+					{
+						this.UnInit();
+					}
 					this.mManager = value;
 
 					if(this.mManager.SetupContainer != null)
@@ -437,7 +441,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             if (!this.IsDisposed)
             {
                 SetupTree setup = sender as SetupTree;
-                if (setup != null)
+                if (setup != null && this.setupToTabPage[setup] != null)
                 {
                     TabPage tabPage = (TabPage)this.setupToTabPage[setup];
 

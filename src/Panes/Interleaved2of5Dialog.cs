@@ -228,6 +228,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.trackBarCodeSizeMax.ValueChanged += new System.EventHandler(this.trackBarCodeSizeMax_ValueChanged);
 			this.trackBarCodeSizeMax.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarCodeSizeMax_KeyUp);
 			this.trackBarCodeSizeMax.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMax_MouseUp);
+			this.trackBarCodeSizeMax.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMax_MouseWheel);
 			// 
 			// labelCodeSizeMinMax
 			// 
@@ -254,6 +255,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.trackBarCodeSizeMin.ValueChanged += new System.EventHandler(this.trackBarCodeSizeMin_ValueChanged);
 			this.trackBarCodeSizeMin.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarCodeSizeMin_KeyUp);
 			this.trackBarCodeSizeMin.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMin_MouseUp);
+			this.trackBarCodeSizeMin.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMin_MouseWheel);
 			// 
 			// checkBoxAny
 			// 
@@ -618,8 +620,23 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		}
 
 		/// <summary>
-		/// Only the text box follows the slider while it moves; the parameter is written on KeyUp
-		/// or MouseUp, so a drag stores the final value once rather than each intermediate one.
+		/// Commits the slider position after a mouse wheel step; the TrackBar raises MouseWheel
+		/// before it moves, so the commit is queued until the new value is set.
+		/// </summary>
+		private void trackBarCodeSizeMin_MouseWheel(object sender, MouseEventArgs e)
+		{
+			this.BeginInvoke(new MouseEventHandler(this.trackBarCodeSizeMin_MouseUp), sender, e);
+		}
+
+		private void trackBarCodeSizeMax_MouseWheel(object sender, MouseEventArgs e)
+		{
+			this.BeginInvoke(new MouseEventHandler(this.trackBarCodeSizeMax_MouseUp), sender, e);
+		}
+
+		/// <summary>
+		/// Only the text box follows the slider while it moves; the parameter is written on KeyUp,
+		/// MouseUp or after a MouseWheel step, so a drag stores the final value once rather than
+		/// each intermediate one.
 		/// </summary>
 		private void trackBarCodeSizeMin_ValueChanged(object sender, System.EventArgs e)
 		{

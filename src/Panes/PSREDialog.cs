@@ -254,11 +254,12 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		private void Init() {
 
 			SetupTree setup = mManager.SetupContainer.MainSetup;
+			mContentParameters.Clear();
 			psreContainerDM.Init(setup, 
 				@"/Data Matrix", 
 				mManager);
-			// The parameters are appended, not replaced, so each call to Init adds the four
-			// containers' parameters again.
+			// The list is cleared first, so each call to Init holds only the four
+			// containers' current parameters.
 			mContentParameters.AddRange(psreContainerDM.GetParameter().ToArray());			
 
 			psreContainerQR.Init(setup, 

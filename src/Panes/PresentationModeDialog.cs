@@ -261,6 +261,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.trackBarRereadDelay.ValueChanged += new System.EventHandler(this.trackBarRereadDelay_ValueChanged);
             this.trackBarRereadDelay.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarRereadDelay_KeyUp);
             this.trackBarRereadDelay.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarRereadDelay_MouseUp);
+            this.trackBarRereadDelay.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarRereadDelay_MouseWheel);
             // 
             // PresentationModeDialog
             // 
@@ -551,9 +552,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         private void trackBarRereadDelay_ValueChanged(object sender, System.EventArgs e)
         {
             // While the slider moves, this shows the bare slider number without the unit. The
-            // parameter is written only on KeyUp or MouseUp, so the setup is not changed at every
-            // tick. Those handlers then replace this text with the parameter's formatted value and
-            // unit.
+            // parameter is written only on KeyUp, MouseUp or MouseWheel, so the setup is not
+            // changed at every tick. Those handlers then replace this text with the parameter's
+            // formatted value and unit.
             this.textBoxRereadDelayVal.Text = trackBarRereadDelay.Value.ToString();
         }
 
@@ -570,6 +571,13 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             // Commits the value when the mouse is released after dragging or clicking.
             this.codeRereadingDelayParameter.Value = trackBarRereadDelay.Value;
             this.textBoxRereadDelayVal.Text = codeRereadingDelayParameter.ValueString + " " + codeRereadingDelayParameter.Unit;
+        }
+
+        private void trackBarRereadDelay_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            // The TrackBar raises MouseWheel before it moves, so the commit is queued until after
+            // the new value is set.
+            this.BeginInvoke(new System.Windows.Forms.MouseEventHandler(this.trackBarRereadDelay_MouseUp), sender, e);
         }
 
         #endregion

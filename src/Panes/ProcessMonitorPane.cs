@@ -41,7 +41,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         private int mTotalBufferOverflows = 0;
         private int mTotalTriggerOverruns = 0;
 
-        private Queue mResultsQueue = new Queue();
+        private Queue mResultsQueue = Queue.Synchronized(new Queue());
         private object mResultsQueueLock = new object();
 
         private object generalLock = new object();
@@ -1086,8 +1086,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             // per pass.
             while (mManager != null)
             {
-                // This getter only locks the reference swap. Count, Dequeue and Clear on the Queue
-                // itself are not done under mResultsQueueLock.
+                // This getter only locks the reference swap. The Queue itself is a synchronized
+                // wrapper, so Count, Dequeue and Clear are safe against the event thread.
                 if (ResultsQueue.Count > 0)
                 {
                     DataManReadResult result = (DataManReadResult)ResultsQueue.Dequeue();
@@ -1130,8 +1130,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
         private void mManager_CodeReadArrived(object sender, CodeReadEventArgs e)
         {
-            // This runs on whatever thread raises CodeReadArrived. MainLoop does the display work
-            // on its own background thread.
+            // This runs on whatever thread raises CodeReadArrived. MainLoop takes each result
+            // from its own background thread and hands it to the UI thread for display.
             ResultsQueue.Enqueue(e.Result);
         }
 
@@ -1162,13 +1162,19 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             }
         }
 
+        private delegate void DoCodeDelegate(DataManReadResult result);
+
         /// <summary>
-        /// This runs on the MainLoop thread. Text and caret changes go through SetText and
-        /// SelectText, which marshal to the UI thread. The image-slot updates below set control
-        /// properties directly from this thread.
+        /// Called from the MainLoop thread, this re-invokes itself on the UI thread, so the lock
+        /// and all control updates below, including the image slots, run there.
         /// </summary>
         private void DoCode(DataManReadResult result)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new DoCodeDelegate(DoCode), new object[] { result });
+                return;
+            }
 
             lock (generalLock)
             {

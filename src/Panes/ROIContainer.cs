@@ -688,7 +688,12 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 // centres the snapshot. After stretching, those 80 pixels shrink back to 20 screen
                 // pixels, matching the +20 offset used when the ROI is drawn.
                 g.DrawImage(e.Snapshot.SnapshotImage, 20 * old.Width / (pictureBox.Width - 40), 20 * old.Height / (pictureBox.Height - 40), e.Snapshot.SnapshotImage.Width, e.Snapshot.SnapshotImage.Height);
+                g.Dispose();
+                old.Dispose();
+                Image previous = pictureBox.Image;
                 pictureBox.Image = image;
+                if (previous != null)
+                    previous.Dispose();
             }
             catch (Exception ex) { Debug.print(this, Debug.ErrorLevel.Exception, ex); }
         }

@@ -134,6 +134,26 @@ public class SetupPaneTests
     }
 
     [Fact]
+    public void MainSetupsRegionOfInterestIsBackOnItsTabAfterASingleSetupReader()
+    {
+        ReaderDevice single = StartReader(delegate(XmlDocument doc)
+        {
+            foreach (XmlNode n in doc.SelectNodes("/description/setup[@id!='0'] | //param[@path='/Camera/FoV/Enabled']")) n.ParentNode.RemoveChild(n);
+        });
+        ReaderDevice reader = StartReader();
+        SetupSettingsPane pane;
+        using (Host(single, out pane))
+        {
+            Control roi = Find<Control>(Dialog<ROIDialog>(pane), "roiContainerMainSetup");
+            Assert.Equal("panelBack", roi.Parent.Name);
+            pane.Manager = Connect(reader);
+            Assert.Equal("tabPageMainSetup", roi.Parent.Name);
+        }
+        single.Stop();
+        reader.Stop();
+    }
+
+    [Fact]
     public void FieldOfViewEditorOfASingleSetupDevice14DragsWhereItDraws()
     {
         ReaderDevice reader = SingleSetupReader();

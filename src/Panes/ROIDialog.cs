@@ -308,6 +308,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                     if (panelBack.Controls.Contains(roiContainerMainSetup))
                     {
                         panelBack.Controls.Remove(roiContainerMainSetup);
+                        tabPageMainSetup.Controls.Add(roiContainerMainSetup);
                     }
 
                     TabPage tabPage = tabpagesList[i];
@@ -387,6 +388,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 if (panelBack.Controls.Contains(roiContainerMainSetup))
                 {
                     panelBack.Controls.Remove(roiContainerMainSetup);
+                    tabPageMainSetup.Controls.Add(roiContainerMainSetup);
                 }
                 if (panelBack.Controls.Contains(tabControlROI))
                 {

@@ -1738,7 +1738,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 // and also the burst that frames with the same ID were grouped into.
                 Snapshot imgHist = (Snapshot)imageHistory[indexInHistoryArray];
                 SvgData svgData = null;
-                int ImageID = ((Snapshot)imageHistory[indexInHistoryArray]).ImageID;
+                int ImageID = imgHist != null ? imgHist.ImageID : 0;
 
                 foreach (DataManReadResult drr in listResults.MulticodeResults)
                 {
@@ -1752,7 +1752,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                     // A burst holds several snapshots that share an ImageID. The child's overlay
                     // is taken from the snapshot whose SVG group carries the same ResultID, so
                     // each sub-result shows the frame it was decoded in.
-                    if (imageBurst != null)
+                    if (imageBurst != null && imgHist != null)
                     {
                         foreach (ArrayList burst in imageBurst)
                         {
@@ -1782,7 +1782,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                         }
                     }
                     // Did not find within burst, svg could still be somewhere in the 100 snapshots as the last svg per imageID get's there
-                    if (!svgFoundInBurst)
+                    if (!svgFoundInBurst && imgHist != null)
                     {
                         foreach (SvgGroup svgGrp in imgHist.SvgData.Groups)
                         {
@@ -1793,7 +1793,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                         }
                     }
 
-                    imageHistory.Insert(indexInHistoryArray, new Snapshot(imgHist.SnapshotImage, svgData));
+                    imageHistory.Insert(indexInHistoryArray, imgHist != null ? new Snapshot(imgHist.SnapshotImage, svgData) : null);
 
                     DataRow dr = ((DataTable)dataGridResultHistory.DataSource).NewRow();
                     string timeString = "";

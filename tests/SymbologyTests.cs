@@ -139,10 +139,12 @@ public class SymbologyTests
         return null;
     }
 
-    [Fact]
-    public void MulticodeAndTrainingOnAQualifyingReaderUntrainDeletesTheModel()
+    [Theory]
+    [InlineData("1.4.0")]
+    [InlineData("2.0.0")]
+    public void MulticodeAndTrainingOnAQualifyingReaderUntrainDeletesTheModel(string version)
     {
-        ReaderDevice reader = StartReader();
+        ReaderDevice reader = StartReader(new ReaderDevice { Version = version });
         DynamicGuiManager m = Connect(reader);
         using (Form host = Host(new SymbologyPane(), m))
         {

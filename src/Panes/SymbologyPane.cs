@@ -538,9 +538,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             {
                 // get DeviceVersion
                 string BaseVersion = null;
-                // If /Info/BaseVersion is absent, BaseVersion stays null, and Regex.Matches throws
-                // ArgumentNullException on null input. It also needs at least two digit runs, or
-                // the [1] index below throws.
+                // If /Info/BaseVersion is absent, or has fewer than two digit runs, the version
+                // counts as 0.0 and the optional tabs stay hidden.
                 if (mManager.SetupContainer.MainSetup.ContentDataObjects["/Info/BaseVersion"] != null)
                 {
                     BaseVersion = mManager.SetupContainer.MainSetup.ContentDataObjects["/Info/BaseVersion"].ValueString;
@@ -549,12 +548,12 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 // The first two runs of digits are taken as major and minor. For example, "1.4.2"
                 // gives v1 = 1 and v2 = 4. Any text between the runs is ignored.
                 Regex version = new Regex(@"\d+");
-                MatchCollection tDeviceVersion = version.Matches(BaseVersion);
-                int v1 = int.Parse(tDeviceVersion[0].Value);
-                int v2 = int.Parse(tDeviceVersion[1].Value);
+                MatchCollection tDeviceVersion = version.Matches(BaseVersion == null ? "" : BaseVersion);
+                int v1 = tDeviceVersion.Count > 1 ? int.Parse(tDeviceVersion[0].Value) : 0;
+                int v2 = tDeviceVersion.Count > 1 ? int.Parse(tDeviceVersion[1].Value) : 0;
                 
                 // display Multicode and Training tab-pages
-                if (v1 >= 1 && v2 > 3)
+                if (v1 > 1 || (v1 == 1 && v2 > 3))
                 {
                     // The settings controls are initialized before their tabs become visible. The
                     // Contains checks keep a repeated Init from adding a page twice. Multicode is

@@ -558,10 +558,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             if (!this.IsDisposed)
             {
                 SetupTree currSetupTree = sender as SetupTree;
-                if (currSetupTree != null)
+                // A setup that Init did not map, such as a fifth setup, has no page to label.
+                if (currSetupTree != null && setupToTabPage[currSetupTree] != null)
                 {
-                    // The lookup returns null for a setup that Init did not map, such as a fifth
-                    // setup.
                     TabPage tabPage = (TabPage)setupToTabPage[currSetupTree];
 
                     if (currSetupTree.NameTranslated != null)

@@ -3007,8 +3007,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             if (dmxmode == true)
             {
                 // "1.1" is used when the version parameter is absent. The first two digit groups
-                // are read as major and minor, so the version string must contain at least two
-                // numbers.
+                // are read as major and minor; with fewer than two, the version counts as 0.0.
                 string majorMinor = "1.1";
                 if (this.mManager.SetupContainer.MainSetup.ContentDataObjects["/Info/BaseVersion"] != null)
                 {
@@ -3017,8 +3016,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
               
                 System.Text.RegularExpressions.Regex exp = new System.Text.RegularExpressions.Regex(@"\d+");
                 System.Text.RegularExpressions.MatchCollection matches = exp.Matches(majorMinor);
-                int major = Int32.Parse(matches[0].Value);
-                int minor = Int32.Parse(matches[1].Value);
+                int major = matches.Count > 1 ? Int32.Parse(matches[0].Value) : 0;
+                int minor = matches.Count > 1 ? Int32.Parse(matches[1].Value) : 0;
                 
                 bool vLearned = false;
                 if ((BooleanParameter)(mManager.SetupContainer.MainSetup.ContentDataObjects["/Vericode/Learning/Learned"]) != null)
@@ -3027,7 +3026,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 }
                 
             
-                if ((1 <= major) && (3 < minor ))
+                if (major > 1 || (major == 1 && minor > 3))
                 {
                     // The button stays disabled until the worker reports completion in
                     // trainModelWorker_Completed.

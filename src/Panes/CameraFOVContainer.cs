@@ -1292,12 +1292,19 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 // The background is a blue rectangle inset 20 pixels on every side. The snapshot
                 // is then stretched into the camera FoV rectangle on top of it, so the blue that
                 // stays visible shows the part of the area outside the camera FoV.
-                Image theImage2 = new Bitmap(CreateBackGround(), pictureBox.Width, pictureBox.Height);
+                Image background = CreateBackGround();
+                Image theImage2 = new Bitmap(background, pictureBox.Width, pictureBox.Height);
+                background.Dispose();
 
                 Graphics g2 = Graphics.FromImage(theImage2);
                 g2.DrawImage(theImage, new Rectangle(left, top, right - left, bottom - top));
+                g2.Dispose();
+                theImage.Dispose();
 
+                Image previous = pictureBox.Image;
                 pictureBox.Image = theImage2;
+                if (previous != null)
+                    previous.Dispose();
             }
             catch (Exception ex)
             {
@@ -1310,6 +1317,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             Graphics backgroundGraphics = Graphics.FromImage(backgroundImage);
             Brush blueBrush = new SolidBrush(Color.Blue);
             backgroundGraphics.FillRectangle(blueBrush, new Rectangle(20, 20, pictureBox.Width - 40, pictureBox.Height - 40));
+            backgroundGraphics.Dispose();
             return backgroundImage;
         }
         private void pictureBox_Paint(object sender, PaintEventArgs e)

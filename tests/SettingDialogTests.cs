@@ -356,6 +356,9 @@ public class SettingDialogTests
             Raise(bar, "KeyUp", new KeyEventArgs(Keys.Right));
             Assert.Equal(500, rescan.Value);
             Assert.Equal("500 ms", box.Text);
+            Raise(bar, "MouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+            WaitUntil(() => rescan.Value != 500);
+            Assert.Equal(bar.Value, rescan.Value);
         }
         dialog = new PresentationModeDialog();
         using (Host(dialog, Manager("/Communication/Interfaces/Output/Code rereading delay [ms]")))

@@ -132,6 +132,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.trackBarMessageDelay.Value = 1;
             this.trackBarMessageDelay.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarMessageDelay_KeyUp);
             this.trackBarMessageDelay.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarMessageDelay_MouseUp);
+            this.trackBarMessageDelay.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarMessageDelay_MouseWheel);
             // 
             // labelMessageDelay
             // 
@@ -426,8 +427,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.offlineBufferingParameter.Value = this.checkBoxOfflineBuffering.Checked;
         }
         /// <summary>
-        /// The value is written on key or mouse release, so dragging the slider does not send every
-        /// intermediate value.
+        /// The value is written on key or mouse release, or after a wheel step, so dragging the
+        /// slider does not send every intermediate value.
         /// </summary>
         private void trackBarMessageDelay_KeyUp(object sender, KeyEventArgs e)
         {
@@ -436,6 +437,13 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         private void trackBarMessageDelay_MouseUp(object sender, MouseEventArgs e)
         {
             this.interMessageDelayParameter.Value = this.trackBarMessageDelay.Value;
+        }
+
+        private void trackBarMessageDelay_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            // The TrackBar raises MouseWheel before it moves, so the commit is queued until
+            // the new value is set.
+            this.BeginInvoke(new System.Windows.Forms.MouseEventHandler(this.trackBarMessageDelay_MouseUp), sender, e);
         }
         private void textBoxMessageDelay_Leave(object sender, EventArgs e)
         {

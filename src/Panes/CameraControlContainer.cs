@@ -362,6 +362,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
             this.trackBarExposure.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarExposure_MouseUp);
 
+            this.trackBarExposure.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarExposure_MouseWheel);
+
             // 
 
             // trackBarGain
@@ -387,6 +389,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.trackBarGain.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarGain_KeyUp);
 
             this.trackBarGain.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarGain_MouseUp);
+
+            this.trackBarGain.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarGain_MouseWheel);
 
             // 
 
@@ -505,6 +509,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.trackBarBrightness.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarBrightness_KeyUp);
 
             this.trackBarBrightness.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarBrightness_MouseUp);
+
+            this.trackBarBrightness.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarBrightness_MouseWheel);
 
             // 
 
@@ -1232,6 +1238,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
         }
 
+        private void trackBarBrightness_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+
+        {
+
+            this.BeginInvoke(new System.Windows.Forms.MouseEventHandler(this.trackBarBrightness_MouseUp), sender, e);
+
+        }
+
 
 
         private void trackBarBrightness_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -1252,6 +1266,14 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
         }
 
+        private void trackBarGain_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+
+        {
+
+            this.BeginInvoke(new System.Windows.Forms.MouseEventHandler(this.trackBarGain_MouseUp), sender, e);
+
+        }
+
 
 
         private void trackBarGain_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -1269,6 +1291,17 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         {
 
             exposureParameter.Value = this.trackBarExposure.Value;
+
+        }
+
+        private void trackBarExposure_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+
+        {
+
+            // The TrackBar raises MouseWheel before it moves, so the commit is queued until
+            // the new value is set.
+
+            this.BeginInvoke(new System.Windows.Forms.MouseEventHandler(this.trackBarExposure_MouseUp), sender, e);
 
         }
 

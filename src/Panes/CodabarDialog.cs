@@ -242,6 +242,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.trackBarCodeSizeMax.ValueChanged += new System.EventHandler(this.trackBarCodeSizeMax_ValueChanged);
 			this.trackBarCodeSizeMax.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarCodeSizeMax_KeyUp);
 			this.trackBarCodeSizeMax.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMax_MouseUp);
+			this.trackBarCodeSizeMax.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMax_MouseWheel);
 			// 
 			// labelCodeSizeMinMax
 			// 
@@ -268,6 +269,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.trackBarCodeSizeMin.ValueChanged += new System.EventHandler(this.trackBarCodeSizeMin_ValueChanged);
 			this.trackBarCodeSizeMin.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarCodeSizeMin_KeyUp);
 			this.trackBarCodeSizeMin.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMin_MouseUp);
+			this.trackBarCodeSizeMin.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMin_MouseWheel);
 			// 
 			// checkBoxAny
 			// 
@@ -606,6 +608,13 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             codeSizeMinParameter.Value = trackBarCodeSizeMin.Value;
         }
 
+        private void trackBarCodeSizeMin_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            // The TrackBar raises MouseWheel before it moves, so the commit is queued until
+            // the new value is set.
+            this.BeginInvoke(new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMin_MouseUp), sender, e);
+        }
+
         private void trackBarCodeSizeMax_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             codeSizeMaxParameter.Value = trackBarCodeSizeMax.Value;
@@ -614,6 +623,11 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         private void trackBarCodeSizeMax_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             codeSizeMaxParameter.Value = trackBarCodeSizeMax.Value;
+        }
+
+        private void trackBarCodeSizeMax_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            this.BeginInvoke(new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMax_MouseUp), sender, e);
         }
 
         private void trackBarCodeSizeMin_ValueChanged(object sender, System.EventArgs e)

@@ -180,6 +180,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.trackBarCodeSizeMax.TickStyle = System.Windows.Forms.TickStyle.None;
 			this.trackBarCodeSizeMax.ValueChanged += new System.EventHandler(this.trackBarCodeSizeMax_ValueChanged);
 			this.trackBarCodeSizeMax.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMax_MouseUp);
+			this.trackBarCodeSizeMax.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMax_MouseWheel);
 			this.trackBarCodeSizeMax.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarCodeSizeMax_KeyUp);
 			// 
 			// labelCodeSizeMinMax
@@ -206,6 +207,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.trackBarCodeSizeMin.TickStyle = System.Windows.Forms.TickStyle.None;
 			this.trackBarCodeSizeMin.ValueChanged += new System.EventHandler(this.trackBarCodeSizeMin_ValueChanged);
 			this.trackBarCodeSizeMin.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMin_MouseUp);
+			this.trackBarCodeSizeMin.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMin_MouseWheel);
 			this.trackBarCodeSizeMin.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarCodeSizeMin_KeyUp);
 			// 
 			// checkBoxAny
@@ -572,6 +574,13 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			mCodeSizeMinParameter.Value = this.trackBarCodeSizeMin.Value;    
         }
 
+        private void trackBarCodeSizeMin_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            // The TrackBar raises MouseWheel before it moves, so the commit is queued until
+            // the new value is set.
+            this.BeginInvoke(new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMin_MouseUp), sender, e);
+        }
+
         private void trackBarCodeSizeMax_KeyUp(object sender, KeyEventArgs e)
         {
             // Update parameter with UI change
@@ -582,6 +591,11 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         {
             // Update parameter with UI change
 			mCodeSizeMaxParameter.Value = this.trackBarCodeSizeMax.Value;
+        }
+
+        private void trackBarCodeSizeMax_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            this.BeginInvoke(new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMax_MouseUp), sender, e);
         }
 
 

@@ -249,6 +249,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.trackBarCodeSizeMax.ValueChanged += new System.EventHandler(this.trackBarCodeSizeMax_ValueChanged);
 			this.trackBarCodeSizeMax.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarCodeSizeMax_KeyUp);
 			this.trackBarCodeSizeMax.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMax_MouseUp);
+			this.trackBarCodeSizeMax.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMax_MouseWheel);
 			// 
 			// labelCodeSizeMinMax
 			// 
@@ -275,6 +276,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			this.trackBarCodeSizeMin.ValueChanged += new System.EventHandler(this.trackBarCodeSizeMin_ValueChanged);
 			this.trackBarCodeSizeMin.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarCodeSizeMin_KeyUp);
 			this.trackBarCodeSizeMin.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMin_MouseUp);
+			this.trackBarCodeSizeMin.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMin_MouseWheel);
 			// 
 			// checkBoxAny
 			// 
@@ -671,8 +673,9 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		
 		private void trackBarCodeSizeMin_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// The parameter is written only when the key or mouse is released. Dragging or holding
-			// a key therefore sends only the final position, not every intermediate value.
+			// The parameter is written only when the key or mouse is released, or after a wheel
+			// step. Dragging or holding a key therefore sends only the final position, not every
+			// intermediate value.
 			// trackBarCodeSizeMin_ValueChanged refreshes only the text box.
 			codeSizeMinParameter.Value = trackBarCodeSizeMin.Value;
 		}
@@ -680,6 +683,13 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 		private void trackBarCodeSizeMin_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			codeSizeMinParameter.Value = trackBarCodeSizeMin.Value;
+		}
+
+		private void trackBarCodeSizeMin_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			// The TrackBar raises MouseWheel before it moves, so the commit is queued until
+			// the new value is set.
+			this.BeginInvoke(new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMin_MouseUp), sender, e);
 		}
 		
 		private void trackBarCodeSizeMax_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -692,10 +702,15 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 			codeSizeMaxParameter.Value = trackBarCodeSizeMax.Value;
 		}
 
+		private void trackBarCodeSizeMax_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			this.BeginInvoke(new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMax_MouseUp), sender, e);
+		}
+
 		private void trackBarCodeSizeMin_ValueChanged(object sender, System.EventArgs e)
 		{
 			// Follows the slider live while it moves. The parameter itself is written only on key
-			// or mouse up.
+			// or mouse up, or after a wheel step.
 			textBoxCodeSizeMinVal.Text = trackBarCodeSizeMin.Value.ToString();
 		}
 		

@@ -202,6 +202,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.trackBarCodeSizeMax.ValueChanged += new System.EventHandler(this.trackBarCodeSizeMax_ValueChanged);
             this.trackBarCodeSizeMax.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarCodeSizeMax_KeyUp);
             this.trackBarCodeSizeMax.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMax_MouseUp);
+            this.trackBarCodeSizeMax.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMax_MouseWheel);
             // 
             // labelCodeSizeMinMax
             // 
@@ -228,6 +229,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.trackBarCodeSizeMin.ValueChanged += new System.EventHandler(this.trackBarCodeSizeMin_ValueChanged);
             this.trackBarCodeSizeMin.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarCodeSizeMin_KeyUp);
             this.trackBarCodeSizeMin.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMin_MouseUp);
+            this.trackBarCodeSizeMin.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMin_MouseWheel);
             // 
             // checkBoxAny
             // 
@@ -644,6 +646,13 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             //update dataman parameter
             codeSizeMinParameter.Value = trackBarCodeSizeMin.Value;
         }
+
+        private void trackBarCodeSizeMin_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            // The TrackBar raises MouseWheel before it moves, so the commit is queued until
+            // the new value is set.
+            this.BeginInvoke(new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMin_MouseUp), sender, e);
+        }
         #endregion
         #region trackBarCodeSizeMax_KeyUp
         private void trackBarCodeSizeMax_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -658,13 +667,18 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             //update dataman parameter
             codeSizeMaxParameter.Value = trackBarCodeSizeMax.Value;
         }
+
+        private void trackBarCodeSizeMax_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            this.BeginInvoke(new System.Windows.Forms.MouseEventHandler(this.trackBarCodeSizeMax_MouseUp), sender, e);
+        }
         #endregion
 
         #region trackBarCodeSizeMin_ValueChanged
         private void trackBarCodeSizeMin_ValueChanged(object sender, System.EventArgs e)
         {
             // Keeps the readout in step while the thumb moves, before the parameter itself is
-            // written on key or mouse release.
+            // written on key or mouse release, or after a wheel step.
             textBoxCodeSizeMinVal.Text = trackBarCodeSizeMin.Value.ToString();
         }
         #endregion

@@ -222,6 +222,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             this.trackBarRescanDelay.ValueChanged += new System.EventHandler(this.trackBarRescanDelay_ValueChanged);
             this.trackBarRescanDelay.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarRescanDelay_KeyUp);
             this.trackBarRescanDelay.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trackBarRescanDelay_MouseUp);
+            this.trackBarRescanDelay.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.trackBarRescanDelay_MouseWheel);
             // 
             // labelRereadDelay
             // 
@@ -600,6 +601,11 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         {
             this.rescanDelayParameter.Value = trackBarRescanDelay.Value;
             this.textBoxRescandelayVal.Text = rescanDelayParameter.ValueString + " " + rescanDelayParameter.Unit;
+        }
+
+        private void trackBarRescanDelay_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            this.BeginInvoke(new System.Windows.Forms.MouseEventHandler(this.trackBarRescanDelay_MouseUp), sender, e);
         }
 
         #endregion

@@ -2736,7 +2736,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         /// </summary>
         private void buttonXP1_Click(object sender, EventArgs e)
         {
-            // OPF16656
             if (GetAsyncKeyState(VK_CONTROL) < 0)
             {
                 setup1EnabledParameter.Value = !setup1EnabledParameter.Value;
@@ -2769,7 +2768,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         /// </summary>
         private void buttonXP2_Click(object sender, EventArgs e)
         {
-            // OPF16656
             if (GetAsyncKeyState(VK_CONTROL) < 0)
             {
                 setup2EnabledParameter.Value = !setup2EnabledParameter.Value;
@@ -2800,7 +2798,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         /// </summary>
         private void buttonXP3_Click(object sender, EventArgs e)
         {
-            // OPF16656
             if (GetAsyncKeyState(VK_CONTROL) < 0)
             {
                 setup3EnabledParameter.Value = !setup3EnabledParameter.Value;
@@ -2833,7 +2830,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         /// </summary>
         private void buttonXP4_Click(object sender, EventArgs e)
         {
-            // OPF16656
             if (GetAsyncKeyState(VK_CONTROL) < 0)
             {
                 setup4EnabledParameter.Value = !setup4EnabledParameter.Value;
@@ -2901,7 +2897,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         /// </summary>
         private void ResizeGrid()
         {
-            // OPF15631
             if (prevWidth == dataGridResultHistory.Width)
             {
                 return;
@@ -2938,7 +2933,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             ColRemaining.Width = ColWidth;
 
             prevWidth = dataGridResultHistory.Width;
-            // OPF15631 END
         }
         /// <summary>
         /// Rebuilds the columns from the saved dgRatio. Example: width 705 with a 17 pixel scroll
@@ -2954,7 +2948,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 return;
             }
 
-            // OPF15631
             if (prevWidth == dataGridResultHistory.Width)
             {
                 return;
@@ -2980,7 +2973,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             ColRemaining.Width = ColWidth;
 
             prevWidth = dataGridResultHistory.Width;
-            // OPF15631 END
         }
 
         private void buttonXPOptBrightness_Click(object sender, EventArgs e)
@@ -3003,7 +2995,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             Boolean dmxmode = false;
             if (((ContentParameter)(DisplayParameter)this.mManager.SetupContainer.MainSetup.ContentDataObjects["/Info/DeviceID"]).ValueString.Equals("14"))
                 dmxmode = true;
-            // OPF15155
             if (dmxmode == true)
             {
                 // "1.1" is used when the version parameter is absent. The first two digit groups

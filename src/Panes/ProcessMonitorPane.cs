@@ -1283,7 +1283,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
             // Total triggers = missed + reads + no-reads. For example, 3 missed, 90 read and 7
             // no-read give 100.
             int intTotalTriggers = mMissedTriggers + mTotalReads + mTotalNoReads;
-            SetText(labelTotalTriggersNo, ((int)intTotalTriggers).ToString());
+            SetText(labelTotalTriggersNo, intTotalTriggers.ToString());
             SetText(labelMissedTriggersNo, mMissedTriggers.ToString());
             SetText(labelTotalReadsNo, mTotalReads.ToString());
             SetText(labelTotalNoReadsNo, mTotalNoReads.ToString());

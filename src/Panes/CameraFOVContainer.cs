@@ -1292,9 +1292,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 // The background is a blue rectangle inset 20 pixels on every side. The snapshot
                 // is then stretched into the camera FoV rectangle on top of it, so the blue that
                 // stays visible shows the part of the area outside the camera FoV.
-                Image background = CreateBackGround();
-                Image theImage2 = new Bitmap(background, pictureBox.Width, pictureBox.Height);
-                background.Dispose();
+                Image theImage2 = CreateBackGround();
 
                 Graphics g2 = Graphics.FromImage(theImage2);
                 g2.DrawImage(theImage, new Rectangle(left, top, right - left, bottom - top));

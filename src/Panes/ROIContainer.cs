@@ -676,7 +676,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 if ((codeQualityModeParameter != null) && (codeQualityModeParameter.Value == true)) return;
                 if (e == null || e.Snapshot == null || e.Snapshot.SnapshotImage == null)
                     return;
-                Image old = (Image)e.Snapshot.SnapshotImage.Clone();
+                Image old = e.Snapshot.SnapshotImage;
                 // The bitmap is padded so that, once StretchImage scales it into the picture box,
                 // each side shows a 20-pixel screen margin around the snapshot. With a
                 // 1024-pixel-wide snapshot and a 296-pixel box, the usable width is 256, so 40 *
@@ -689,7 +689,6 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                 // pixels, matching the +20 offset used when the ROI is drawn.
                 g.DrawImage(e.Snapshot.SnapshotImage, 20 * old.Width / (pictureBox.Width - 40), 20 * old.Height / (pictureBox.Height - 40), e.Snapshot.SnapshotImage.Width, e.Snapshot.SnapshotImage.Height);
                 g.Dispose();
-                old.Dispose();
                 Image previous = pictureBox.Image;
                 pictureBox.Image = image;
                 if (previous != null)

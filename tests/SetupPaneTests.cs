@@ -133,10 +133,12 @@ public class SetupPaneTests
         reader.Stop();
     }
 
-    [Fact]
-    public void MainSetupsRegionOfInterestIsBackOnItsTabAfterASingleSetupReader()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void MainSetupsRegionOfInterestIsBackOnItsTabAfterASingleSetupReader(bool fieldOfView)
     {
-        ReaderDevice single = StartReader(delegate(XmlDocument doc)
+        ReaderDevice single = fieldOfView ? SingleSetupReader() : StartReader(delegate(XmlDocument doc)
         {
             foreach (XmlNode n in doc.SelectNodes("/description/setup[@id!='0'] | //param[@path='/Camera/FoV/Enabled']")) n.ParentNode.RemoveChild(n);
         });
@@ -144,10 +146,18 @@ public class SetupPaneTests
         SetupSettingsPane pane;
         using (Host(single, out pane))
         {
-            Control roi = Find<Control>(Dialog<ROIDialog>(pane), "roiContainerMainSetup");
-            Assert.Equal("panelBack", roi.Parent.Name);
+            ROIDialog dialog = Dialog<ROIDialog>(pane);
+            Control back = Find<Control>(dialog, "panelBack");
+            Assert.Equal(fieldOfView ? "cameraFoVContainer" : "roiContainerMainSetup", ((Control)Assert.Single(back.Controls)).Name);
             pane.Manager = Connect(reader);
+            Assert.Equal("tabControlROI", ((Control)Assert.Single(back.Controls)).Name);
+            Control roi = Find<Control>(dialog, "roiContainerMainSetup");
             Assert.Equal("tabPageMainSetup", roi.Parent.Name);
+
+            TextBox left = Find<TextBox>(roi, "textBoxLeft");
+            left.Text = "222";
+            Raise(left, "KeyDown", new KeyEventArgs(Keys.Return));
+            WaitUntil(() => reader.GetValue(0, "/ROI/Left") == "222");
         }
         single.Stop();
         reader.Stop();

@@ -299,8 +299,8 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 				for (int i = 0; (i < setups.Count) && (i < 4); i++)
 				{
                     // These placement checks do nothing after the first pass. They keep the tab
-                    // control on the panel and the bare main container off it, whichever layout
-                    // the previous Init left behind.
+                    // control on the panel and the bare main container and the field-of-view
+                    // editor off it, whichever layout the previous Init left behind.
                     if (!panelBack.Controls.Contains(tabControlROI))
                     {
                         panelBack.Controls.Add(tabControlROI);
@@ -309,6 +309,10 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                     {
                         panelBack.Controls.Remove(roiContainerMainSetup);
                         tabPageMainSetup.Controls.Add(roiContainerMainSetup);
+                    }
+                    if (panelBack.Controls.Contains(this.cameraFoVContainer))
+                    {
+                        panelBack.Controls.Remove(this.cameraFoVContainer);
                     }
 
                     TabPage tabPage = tabpagesList[i];

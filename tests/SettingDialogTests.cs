@@ -184,6 +184,15 @@ public class SettingDialogTests
             Assert.False(Find<Panel>(dialog, "panelIDMaxUsageType").Visible);
             Assert.True(Find<Panel>(dialog, "panelDecodeStrategy").Visible);
         }
+        // A security type the reader lacks stays hidden when a key appears.
+        m = Manager("/Data Matrix/Decoder/Security custom1");
+        dialog = new DataMatrixDialog();
+        using (Host(dialog, m))
+        {
+            P<BooleanParameter>(m, "/Data Matrix/Decoder/Security key exists").Value = true;
+            Assert.True(Find<CheckBox>(dialog, "checkBoxNone").Visible);
+            Assert.False(Find<CheckBox>(dialog, "checkBoxCustom1").Visible);
+        }
     }
 
     [Fact]

@@ -36,12 +36,13 @@ public class SetupPaneTests
         return TestReader.StartReader(reader);
     }
 
-    /// <summary>A reader with the main setup only, whose camera window has other limits than its ROI.</summary>
-    static ReaderDevice SingleSetupReader()
+    /// <summary>A reader with the main setup only, whose camera window has other limits than its ROI
+    /// (and which lacks the parameter at the given path if one is given).</summary>
+    static ReaderDevice SingleSetupReader(string without = null)
     {
         return StartReader(delegate(XmlDocument doc)
         {
-            foreach (XmlNode s in doc.SelectNodes("/description/setup[@id!='0']")) s.ParentNode.RemoveChild(s);
+            foreach (XmlNode s in doc.SelectNodes("/description/setup[@id!='0'] | //param[@path='" + without + "']")) s.ParentNode.RemoveChild(s);
             ((XmlElement)doc.SelectSingleNode("//param[@path='/Camera/FoV/Right']")).SetAttribute("max", "2047");
             ((XmlElement)doc.SelectSingleNode("//param[@path='/Camera/FoV/Bottom']")).SetAttribute("max", "1535");
         });
@@ -108,7 +109,12 @@ public class SetupPaneTests
     [Fact]
     public void RegionOfInterestIsDrawnOnTheImageMovedAndSent()
     {
-        ReaderDevice reader = StartReader();
+        ReaderDevice reader = StartReader(delegate(XmlDocument doc)
+        {
+            XmlNode left = doc.SelectSingleNode("/description/setup[@id='1']/param[@path='/ROI/Left']");
+            left.ParentNode.RemoveChild(left);
+            ((XmlElement)doc.SelectSingleNode("/description/setup[@id='1']/param[@path='/ROI/Top']")).SetAttribute("value", "5");
+        });
         SetupSettingsPane pane;
         using (Host(reader, out pane))
         {
@@ -129,6 +135,11 @@ public class SetupPaneTests
             WaitUntil(() => reader.GetValue(0, "/ROI/Left") == ((128 * w / 1023 + 10) * 1023 / w).ToString()
                 && reader.GetValue(0, "/ROI/Top") == ((top + 10 - 20) * 767 / h).ToString());
             Assert.Equal(Find<TextBox>(roi, "textBoxRight").Text, reader.GetValue(0, "/ROI/Right"));
+            WaitUntil(() => pane.Manager.AutoTransmitParameterChanges);
+
+            // Full image sends each edge's limit, also for a setup without a Left.
+            Raise(Find<Button>(Find<Control>(Dialog<ROIDialog>(pane), "roiContainerSetup1"), "buttonFullImage"), "Click", EventArgs.Empty);
+            WaitUntil(() => reader.GetValue(1, "/ROI/Top") == "0");
         }
         reader.Stop();
     }
@@ -166,7 +177,7 @@ public class SetupPaneTests
     [Fact]
     public void FieldOfViewEditorOfASingleSetupDevice14DragsWhereItDraws()
     {
-        ReaderDevice reader = SingleSetupReader();
+        ReaderDevice reader = SingleSetupReader("/Camera/FoV/Top");
         SetupSettingsPane pane;
         using (Host(reader, out pane))
         {
@@ -185,6 +196,11 @@ public class SetupPaneTests
             Assert.InRange(right * w / 1023 + 20, 249, 250);
             Assert.InRange(bottom * h / 767 + 20, 189, 190);
             WaitUntil(() => reader.GetValue(0, "/Camera/FoV/Right") == right.ToString() && reader.GetValue(0, "/Camera/FoV/Bottom") == bottom.ToString());
+            WaitUntil(() => pane.Manager.AutoTransmitParameterChanges);
+
+            // Full image sends each edge's limit; the reader has no camera Top.
+            Raise(Find<Button>(fov, "buttonFullImage"), "Click", EventArgs.Empty);
+            WaitUntil(() => reader.GetValue(0, "/Camera/FoV/Right") == "2047" && reader.GetValue(0, "/Camera/FoV/Bottom") == "1535");
         }
         reader.Stop();
     }

@@ -1828,16 +1828,17 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         private void buttonFullImage_Click(object sender, EventArgs e)
         {
             // Full image sets both rectangles to their parameter limits and sends them at once,
-            // without waiting for a mouse-up.
-            textBoxLeft.Text = roiLeftParameter.Min.ToString();
-            textBoxTop.Text = roiTopParameter.Min.ToString();
-            textBoxRight.Text = roiRightParameter.Max.ToString();
-            textBoxBottom.Text = roiBottomParameter.Max.ToString();
+            // without waiting for a mouse-up. A parameter the setup lacks is skipped, as its
+            // textbox is hidden.
+            if (roiLeftParameter != null) textBoxLeft.Text = roiLeftParameter.Min.ToString();
+            if (roiTopParameter != null) textBoxTop.Text = roiTopParameter.Min.ToString();
+            if (roiRightParameter != null) textBoxRight.Text = roiRightParameter.Max.ToString();
+            if (roiBottomParameter != null) textBoxBottom.Text = roiBottomParameter.Max.ToString();
 
-            textBoxCamLeft.Text = camFoVLeftParameter.Min.ToString();
-            textBoxCamTop.Text = camFoVTopParameter.Min.ToString();
-            textBoxCamRight.Text = camFoVRightParameter.Max.ToString();
-            textBoxCamBottom.Text = camFoVBottomParameter.Max.ToString();
+            if (camFoVLeftParameter != null) textBoxCamLeft.Text = camFoVLeftParameter.Min.ToString();
+            if (camFoVTopParameter != null) textBoxCamTop.Text = camFoVTopParameter.Min.ToString();
+            if (camFoVRightParameter != null) textBoxCamRight.Text = camFoVRightParameter.Max.ToString();
+            if (camFoVBottomParameter != null) textBoxCamBottom.Text = camFoVBottomParameter.Max.ToString();
             EnsureTransmitParams();
         }
     }

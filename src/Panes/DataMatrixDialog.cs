@@ -489,9 +489,11 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 
 		private void securityKeyExistsParamater_ValueChanged(object sender, ParameterValueChangedEventArgs e)
 		{
-			// One assignment chain shows or hides the group and both check boxes together,
-			// following the key flag.
-			checkBoxNone.Visible = checkBoxCustom1.Visible = groupBoxSecurityType.Visible = securityKeyExistsParamater.Value;
+			// The group follows the key flag, and so does each check box whose parameter the
+			// setup holds; one without its parameter stays hidden, as Init leaves it.
+			groupBoxSecurityType.Visible = securityKeyExistsParamater.Value;
+			checkBoxNone.Visible = securityTypeNoneParameter != null && securityKeyExistsParamater.Value;
+			checkBoxCustom1.Visible = securityTypeCustom1Parameter != null && securityKeyExistsParamater.Value;
 		}
 
 		private void securityTypeCustom1Parameter_ValueChanged(object sender, ParameterValueChangedEventArgs e)

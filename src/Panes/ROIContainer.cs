@@ -999,10 +999,10 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
         /// </summary>
         private void buttonFullImage_Click(object sender, EventArgs e)
         {
-            textBoxLeft.Text = roiLeftParameter.Min.ToString();
-            textBoxTop.Text = roiTopParameter.Min.ToString();
-            textBoxRight.Text = roiRightParameter.Max.ToString();
-            textBoxBottom.Text = roiBottomParameter.Max.ToString();
+            if (roiLeftParameter != null) textBoxLeft.Text = roiLeftParameter.Min.ToString();
+            if (roiTopParameter != null) textBoxTop.Text = roiTopParameter.Min.ToString();
+            if (roiRightParameter != null) textBoxRight.Text = roiRightParameter.Max.ToString();
+            if (roiBottomParameter != null) textBoxBottom.Text = roiBottomParameter.Max.ToString();
             EnsureTransmitParams();
         }
     }

@@ -1154,6 +1154,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
                                             {
                                                 PaintGroups(grp, gSvg, svgData, imgWithSvg);
                                             }
+                                            gSvg.Dispose();
                                         }
                                     }
                                     const string fileTypeString = ".img";
@@ -1164,6 +1165,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 									// to the file by name only, so the report and the image must
 									// stay in the same folder.
 									imgWithSvg.Save(fileName + fileTypeString);
+									imgWithSvg.Dispose();
 
 									string imgPath = fileName + fileTypeString;
 
@@ -1260,7 +1262,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 										// The table layout is chosen by the trimmed method name:
 										// any method ending in "15415", the two AS9132 variants,
 										// or the general layout for everything else.
-										if (cqData.Method.Trim().EndsWith("15415"))
+										if ((cqData.Method ?? "").Trim().EndsWith("15415"))
 										{
 											sw.WriteLine("        <tr>");
 											sw.WriteLine("          <td>" + UIResources.GetString("lblSymbolGrade") + "</td>");
@@ -1307,7 +1309,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 											sw.WriteLine("          <td>" + cqData.ExtremeReflectance + "</td>");
 											sw.WriteLine("        </tr>");
 										}
-										else if (cqData.Method.Trim().Equals("AS9132-LaserEtch"))
+										else if ((cqData.Method ?? "").Trim().Equals("AS9132-LaserEtch"))
 										{
 											sw.WriteLine("        <tr>");
 											sw.WriteLine("          <td>" + UIResources.GetString("lblLEDA") + "</td>");
@@ -1330,7 +1332,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 											sw.WriteLine("          <td>" + cqData.CellFillY.Grade + "</td>");
 											sw.WriteLine("        </tr>");
 										}
-										else if (cqData.Method.Trim().Equals("AS9132-Dotpeen"))
+										else if ((cqData.Method ?? "").Trim().Equals("AS9132-Dotpeen"))
 										{
 											sw.WriteLine("        <tr>");
 											sw.WriteLine("          <td>" + UIResources.GetString("lblDPDA") + "</td>");
@@ -1816,7 +1818,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 										sw.WriteLine("          <th>" + UIResources.GetString("htmlGrade") + "</th>");
 										sw.WriteLine("        </tr>");
 
-										if (cqData.Method.Trim().EndsWith("15415"))
+										if ((cqData.Method ?? "").Trim().EndsWith("15415"))
 										{
 											sw.WriteLine("        <tr>");
 											sw.WriteLine("          <td>" + UIResources.GetString("lblSymbolGrade") + "</td>");
@@ -1863,7 +1865,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 											sw.WriteLine("          <td>" + cqData.ExtremeReflectance + "</td>");
 											sw.WriteLine("        </tr>");
 										}
-										else if (cqData.Method.Trim().Equals("AS9132-LaserEtch"))
+										else if ((cqData.Method ?? "").Trim().Equals("AS9132-LaserEtch"))
 										{
 											sw.WriteLine("        <tr>");
 											sw.WriteLine("          <td>" + UIResources.GetString("lblLEDA") + "</td>");
@@ -1886,7 +1888,7 @@ namespace Cognex.GalnoRia.DataMan.UI.Panes
 											sw.WriteLine("          <td>" + cqData.CellFillY.Grade + "</td>");
 											sw.WriteLine("        </tr>");
 										}
-										else if (cqData.Method.Trim().Equals("AS9132-Dotpeen"))
+										else if ((cqData.Method ?? "").Trim().Equals("AS9132-Dotpeen"))
 										{
 											sw.WriteLine("        <tr>");
 											sw.WriteLine("          <td>" + UIResources.GetString("lblDPDA") + "</td>");
